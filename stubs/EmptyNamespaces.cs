@@ -1,0 +1,3 @@
+// Stand-ins for namespaces of the platform and the application server that src/ names in using lines and takes nothing from.
+namespace Kingdee.BOS.Log { }
+namespace Kingdee.BOS.Util { }

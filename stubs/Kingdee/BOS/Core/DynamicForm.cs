@@ -1,0 +1,14 @@
+// Stand-in for the platform: the types of Kingdee.BOS.Core.DynamicForm that src/ uses, with only the members its calls need.
+using Kingdee.BOS;
+
+namespace Kingdee.BOS.Core.DynamicForm
+{
+    public class AbstractBaseDataView { }
+
+    public interface IDynamicFormView
+    {
+        Context Context { get; }
+    }
+
+    public interface IOperationResult { }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the platform: the types of Kingdee.BOS.Core.Enums that src/ uses, with only the members its calls need.
+
+namespace Kingdee.BOS.Core.Enums
+{
+    public class BOSEnums
+    {
+        public enum Enu_BaseDataPolicyType { }
+    }
+}

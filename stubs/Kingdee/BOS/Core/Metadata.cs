@@ -1,0 +1,13 @@
+// Stand-in for the platform: the types of Kingdee.BOS.Core.Metadata that src/ uses, with only the members its calls need.
+
+namespace Kingdee.BOS.Core.Metadata
+{
+    public class BusinessInfo { }
+
+    public class FormMetadata { }
+
+    public class SelectorItemInfo
+    {
+        public SelectorItemInfo(string arg1) { }
+    }
+}

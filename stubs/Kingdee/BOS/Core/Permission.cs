@@ -1,0 +1,9 @@
+// Stand-in for the platform: the types of Kingdee.BOS.Core.Permission that src/ uses, with only the members its calls need.
+
+namespace Kingdee.BOS.Core.Permission
+{
+    public class BusinessObject
+    {
+        public string Id { get; set; }
+    }
+}

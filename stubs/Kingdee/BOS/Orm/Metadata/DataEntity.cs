@@ -1,0 +1,6 @@
+// Stand-in for the platform: the types of Kingdee.BOS.Orm.Metadata.DataEntity that src/ uses, with only the members its calls need.
+
+namespace Kingdee.BOS.Orm.Metadata.DataEntity
+{
+    public class DynamicObjectType { }
+}

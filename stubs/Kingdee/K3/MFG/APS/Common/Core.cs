@@ -1,0 +1,8 @@
+// Stand-in for the application server: the types of Kingdee.K3.MFG.APS.Common.Core that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.MFG.APS.Common.Core
+{
+    public class APSParamInfo<T> { }
+
+    public class APSResultInfo<T> { }
+}

@@ -1,0 +1,136 @@
+// Stand-in for the application server: the types of Kingdee.K3.MFG.Contracts that src/ uses, with only the members its calls need.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using Kingdee.BOS;
+using Kingdee.BOS.Contracts;
+using Kingdee.BOS.Core.DynamicForm;
+using Kingdee.BOS.Core.Enums;
+using Kingdee.BOS.Core.Metadata;
+using Kingdee.BOS.Core.Metadata.ConvertElement;
+using Kingdee.BOS.Core.Metadata.FieldElement;
+using Kingdee.BOS.Core.Metadata.FormElement;
+using Kingdee.BOS.Core.NetworkCtrl;
+using Kingdee.BOS.Core.Permission;
+using Kingdee.BOS.Core.SqlBuilder;
+using Kingdee.BOS.Orm.DataEntity;
+using Kingdee.K3.Core.BD;
+using Kingdee.K3.Core.MFG.Common;
+
+namespace Kingdee.K3.MFG.Contracts
+{
+    public interface IBGProgressService
+    {
+        IOperationResult CreateNewProgressLog(Context ctx, string computeNo);
+        DynamicObject[] GetProgressDetails(Context ctx, string computeNo, int msgCount);
+        string GetProgressStatus(Context ctx, string computeNo);
+        int GetProgressValue(Context ctx, string computeNo);
+        IOperationResult SetProgressDetail(Context ctx, DynamicObject progressDetailObject);
+        void SetProgressStatus(Context ctx, string computeNo, string status, int progressValue);
+    }
+
+    public interface ICommonService
+    {
+        List<string> CheckInputFlexColumn(string curMaterialName, string curAuxPtyName, bool curIsCheckAffectPlan, DynamicObject item, Dictionary<long, string> dictAuxPropId, BusinessInfo flexBussiness);
+        void ClearMFGCacheData(Context ctx);
+        void ClearSystemProfileCacheData(Context ctx);
+        IEnumerable<DynamicObject> CloneData(Context ctx, IEnumerable<DynamicObject> dataEntities, bool crateNew);
+        void DeleteAllBusinessConflictData(Context ctx, string confilctFormId, string srcBillType);
+        void DeleteAllBusinessConflictData(Context ctx, string confilctFormId, string srcBillType, long userId);
+        void DeleteBusinessConflictData(Context ctx, List<long> confilctEntryIds, string confilctFormId, string srcBillType);
+        void DeleteConflictData(Context ctx, List<long> confilctEntryIds, string confilctFormId);
+        void DeleteTempFile(Context ctx, List<string> fileNameLst);
+        DynamicObject DoFieldMapping(Context ctx, DynamicObject billLinkDataEntity, DynamicObject sourceDataEntity, DynamicObject targetDataEntity);
+        List<NetworkCtrlResult> DoStartNetworkCtrl(Context ctx, BusinessInfo businessInfo, Dictionary<object, string> lstBillIdNum);
+        List<NetworkCtrlResult> DoStartNetworkCtrlAll(Context ctx, BusinessInfo businessInfo, FormOperation operation, Dictionary<object, string> lstBillIdNum);
+        void ExecuteTempFile(Context ctx, List<string> attID, bool downLoad, string token);
+        void ExecuteTempFile(Context ctx, List<string> attID, string subPath, bool downLoad, string token);
+        void ExecuteTempFileByFileId(Context ctx, string fileId, string subPath, bool downLoad, string token);
+        List<DynamicObject> GenerateOrderChartDataObject(Context ctx, string billType, string rootBillEntryId, string billNo, int seq);
+        Dictionary<long, long> GetAcctSysInfoByOrg(Context ctx, List<long> orgs);
+        Dictionary<string, ConcurrentDictionary<string, List<long>>> GetBOMCache(Context ctx);
+        List<DynamicObject> GetBaseBillInfo(Context ctx, string BillIdentity, List<SelectorItemInfo> selFields, string strFilter, string entityKey);
+        BOSEnums.Enu_BaseDataPolicyType GetBaseDataPolicyType(Context ctx, string formId);
+        Dictionary<long, string> GetBillType(Context ctx, List<long> fIds, string formId);
+        List<DynamicObject> GetConflictData(Context ctx, List<DynamicObject> saveBills, string confilctFormId, FormMetadata conflictMetaData);
+        ConvertRuleElement GetConvertRule(IDynamicFormView view, string sourceFormId, string targetFormId);
+        List<long> GetCustIdsByCustMasterIds(Context ctx, List<long> custMasterIds);
+        void GetDecimalGcb(decimal dec1, decimal dec2, out long num1, out long num2);
+        long GetDefCurrencyAndExchangeTypeByBizOrgID(Context ctx, long subOrgId, long acctSystemId);
+        bool GetDownloadStatus(Context ctx, string token);
+        DynamicObjectCollection GetDynamicObjectCollection(Context ctx, QueryBuilderParemeter para, List<SqlParam> paramList);
+        DynamicObject GetFieldMapping(Context ctx, string mappingName);
+        DynamicObjectCollection GetMFGBusinessConflict(Context ctx, string bizBillType, string srcBillType);
+        DynamicObjectCollection GetMFGBusinessConflict(Context ctx, string bizBillType, string srcBillType, List<long> orgIds);
+        DynamicObjectCollection GetMFGOptionParam(Context ctx, long OptionId, string papamName);
+        Dictionary<long, long> GetMaterialMasterid(Context ctx, List<long> lstMaterialId);
+        DynamicObject GetMaterialStockFromProduce(Context ctx, long useOrgId, long materialId);
+        DynamicObject GetMaterialStockFromStock(Context ctx, long useOrgId, long materialId);
+        T GetMfgCommonParamByMeta<T>(Context ctx, string formId, string paramSetKey, string paramName, T defValue);
+        List<string> GetNetWorkCtrlrecordsByFormId(Context ctx, string formId);
+        List<string> GetNetworkCtrl(Context ctx, List<string> billIds, string netCtrlId);
+        List<long> GetOrgByBizRelationOrgs(Context ctx, long sourceOrgId, List<long> bizRelationshipTypeIds);
+        Dictionary<long, string> GetOrgName(Context ctx, List<long> orgIds);
+        List<DynamicObject> GetPerMissionItem(Context ctx, List<string> permissionItemIds);
+        List<long> GetPermissionOrg(Context ctx, BusinessObject bizObject, string permissionId);
+        Dictionary<DynamicObject, string> GetPlanDimensionString(Context ctx, string curMaterialName, string curAuxPtyName, string bomName, string strMtoNoName, List<DynamicObject> rowData);
+        DynamicObjectCollection GetSaleOrderRootMOInfo(Context ctx, long soEntryId);
+        DynamicObjectCollection GetSourceAuxDataByPolicy(Context ctx, string srcFormId, string curFormId, List<long> lstSrcEntityRowId, RelatedFlexGroupField flexField, out List<FieldMapElement> lstLockFieldMaps);
+        DynamicObjectCollection GetSourceDataByPolicy(Context ctx, string srcFormId, string curFormId, List<long> lstSrcEntityRowId, List<string> lstlockFieldKey, out List<FieldMapElement> lstLockFieldMaps, LotField lockLotField);
+        string GetSrcSplitBillFormId(Context ctx, string srcBillNo, long srcEntryId);
+        List<DynamicObject> GetStockInfo(Context ctx, List<long> orgIds);
+        List<DynamicObject> GetStockInfosByBizOrgRel(Context ctx, long orgId, long brTypePk, bool isPositive);
+        DateTime GetSysDate(Context ctx);
+        T GetSystemProfile<T>(Context ctx, long OrgId, string Category, string Key, T DefValue);
+        Dictionary<string, UnitConvert> GetUnitConvertRates(Context ctx, List<string> lstRateKeys);
+        List<DynamicObject> GetUserLinkInfo(Context ctx, long userId);
+        void InsertBusinessConflictData(Context ctx, List<DynamicObject> savaData);
+        bool IsEnabledForbidOrgQuery(Context ctx);
+        bool IsMaterialInvptyAffectPlan(Context ctx, long masteriId, long useOrgId, long InvptyId, long materialId);
+        void RefreshBomCache(Context ctx);
+        void RefreshDataMapObject(Context ctx);
+        void RemoveDownloadStatusDic(Context ctx, string token);
+        void ResetBomCache(Context ctx);
+        void UpdateConsumeAndNoInStockQty(Context ctx, Dictionary<long, string> DctMoeIdBillTypeIds);
+    }
+
+    public interface ITaskProgressService
+    {
+        void DeregisterTaskProgress(Context ctx, string taskId);
+        TaskProgressItem GetTaskProgress(Context ctx, string taskId);
+        TaskProgressItem RegisterTaskProgress(Context ctx, string taskId);
+        void SetTaskProgressMessage(Context ctx, string taskId, string progressMessage);
+        void SetTaskProgressValue(Context ctx, string taskId, int progressValue);
+        void SetTaskReturnData(Context ctx, string taskId, IOperationResult result);
+    }
+
+    public interface ITaskProxyService
+    {
+        void StartTask(Context ctx, TaskProxyItem taskItem);
+    }
+
+    /// <summary>
+    /// The manufacturing service factory: every contract service comes from the platform's
+    /// ServiceFactory and goes back to it. Each named getter is GetService of its contract.
+    /// </summary>
+    public static class MFGServiceFactory
+    {
+        public static T GetService<T>(Context ctx)
+        {
+            return ServiceFactory.GetService<T>(ctx);
+        }
+
+        /// <summary>
+        /// Hands the service back to the platform; a null service (one that was never got) is allowed.
+        /// </summary>
+        public static void CloseService(object service)
+        {
+            if (service != null)
+            {
+                ServiceFactory.CloseService(service);
+            }
+        }
+
+        public static ICommonService GetCommonService(Context ctx) => GetService<ICommonService>(ctx);
+    }
+}
