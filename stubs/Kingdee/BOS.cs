@@ -8,4 +8,12 @@ namespace Kingdee.BOS
     public class Context
     {
     }
+
+    /// <summary>
+    /// The subsystem a resource text belongs to.
+    /// </summary>
+    public enum SubSystemType
+    {
+        MFG
+    }
 }

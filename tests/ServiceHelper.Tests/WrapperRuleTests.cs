@@ -22,6 +22,8 @@ namespace ServiceHelper.Tests
         private static readonly Dictionary<string, string> OwnLogic = new Dictionary<string, string>
         {
             { "MFGServiceHelper.GetPermtedOrgList", "builds its own organisation query and keeps its service open" },
+            { "DICommonServericeHelper.InterfaceCall", "calls the SCADA data platform over HTTP" },
+            { "DICommonServericeHelper.Read2Buffer", "reads a stream, no service" },
         };
 
         private class ServiceFault : Exception
