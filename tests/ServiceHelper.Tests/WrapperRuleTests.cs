@@ -143,7 +143,7 @@ namespace ServiceHelper.Tests
             {
                 return AnyContract.For(t, (method, args) => method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null);
             }
-            return t.IsValueType ? Activator.CreateInstance(t) : null;
+            return t.IsValueType || (!t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null) ? Activator.CreateInstance(t) : null;
         }
 
         // A value of the type that the test can recognise when a helper hands it back.

@@ -11,4 +11,6 @@ namespace Kingdee.BOS.Core.DynamicForm
     }
 
     public interface IOperationResult { }
+
+    public class ListSelectedRowCollection { }
 }

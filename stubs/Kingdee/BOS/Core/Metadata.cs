@@ -4,6 +4,8 @@ namespace Kingdee.BOS.Core.Metadata
 {
     public class BusinessInfo { }
 
+    public enum EnumItem { }
+
     public class FormMetadata { }
 
     public class SelectorItemInfo

@@ -16,6 +16,8 @@ using Kingdee.BOS.Core.SqlBuilder;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.K3.Core.BD;
 using Kingdee.K3.Core.MFG.Common;
+using Kingdee.K3.Core.MFG.ENG.ParamOption;
+using Kingdee.K3.MFG.Contracts.ENG;
 
 namespace Kingdee.K3.MFG.Contracts
 {
@@ -94,6 +96,24 @@ namespace Kingdee.K3.MFG.Contracts
         void UpdateConsumeAndNoInStockQty(Context ctx, Dictionary<long, string> DctMoeIdBillTypeIds);
     }
 
+    public interface IECNOrderService
+    {
+        void CheckIsChange(Context ctx, FormOperation formOperation, DynamicObjectCollection entityCollection);
+        void CheckIsChange(Context ctx, FormOperation formOperation, List<DynamicObject> entityCollection, bool isDelEcnEntry);
+        IOperationResult EffectChange(Context ctx, BusinessInfo ecnBusinessInfo, DynamicObject ecnBillObject);
+        Dictionary<long, long> GetBomChildReplaceKeyItemIds(Context ctx, ListSelectedRowCollection lsr);
+        void GetECNChangeQuery(Context ctx, ECNQueryOption option);
+        string GetECNQueryScript(Context ctx);
+        string GetECNQuerySql(Context ctx, DynamicObject ecnQueryObj);
+        Dictionary<long, long> GetEntryIdForChooseRep(Context ctx, ListSelectedRowCollection lsr);
+        IOperationResult SimEffectChange(Context ctx, BusinessInfo ecnBusinessInfo, DynamicObject ecnBillObject);
+    }
+
+    public interface IECRApplyService
+    {
+        List<long> GetECREntryBomId(Context ctx, string ecrBillNo, IEnumerable<long> ecrEntryId);
+    }
+
     public interface ITaskProgressService
     {
         void DeregisterTaskProgress(Context ctx, string taskId);
@@ -131,6 +151,16 @@ namespace Kingdee.K3.MFG.Contracts
             }
         }
 
+        public static IBOMAuxPtyBulkEditService GetBOMAuxPtyBulkEditService(Context ctx) => GetService<IBOMAuxPtyBulkEditService>(ctx);
+        public static IBOMSynUpdateService GetBOMSynUpdateService(Context ctx) => GetService<IBOMSynUpdateService>(ctx);
+        public static IBomQueryService GetBomQueryService(Context ctx) => GetService<IBomQueryService>(ctx);
+        public static ICalendarService GetCalendarService(Context ctx) => GetService<ICalendarService>(ctx);
         public static ICommonService GetCommonService(Context ctx) => GetService<ICommonService>(ctx);
+        public static IECNClearOldMtrlService GetECNClearOldMtrlService(Context ctx) => GetService<IECNClearOldMtrlService>(ctx);
+        public static IENGCommonService GetENGCommonService(Context ctx) => GetService<IENGCommonService>(ctx);
+        public static IFormulaCalcService GetFormulaCalcService(Context ctx) => GetService<IFormulaCalcService>(ctx);
+        public static IProductModelRuleService GetProductModelRuleService(Context ctx) => GetService<IProductModelRuleService>(ctx);
+        public static ISubStituteService GetSubStituteService(Context ctx) => GetService<ISubStituteService>(ctx);
+        public static ITempCalService GetTempCalService(Context ctx) => GetService<ITempCalService>(ctx);
     }
 }

@@ -3,4 +3,6 @@
 namespace Kingdee.BOS.Orm.Metadata.DataEntity
 {
     public class DynamicObjectType { }
+
+    public class OQLFilter { }
 }

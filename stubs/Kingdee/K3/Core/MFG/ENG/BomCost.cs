@@ -1,0 +1,14 @@
+// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.ENG.BomCost that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.Core.MFG.ENG.BomCost
+{
+    public class BomCostArgs { }
+
+    public class PurPriceArgsPackage { }
+
+    public class PurPriceResult { }
+
+    public class PurReferPriceArg { }
+
+    public class PurReferPriceResult { }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.ENG.BomTree that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.Core.MFG.ENG.BomTree
+{
+    public class BomTreeMode { }
+
+    public class MemBomExpandOption_ForPSV { }
+}

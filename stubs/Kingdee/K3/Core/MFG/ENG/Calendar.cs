@@ -1,0 +1,10 @@
+// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.ENG.Calendar that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.Core.MFG.ENG.Calendar
+{
+    public class CalendarCalcResultRowInfo { }
+
+    public class CalendarCalcRowInfo { }
+
+    public class WorkCalTreeData { }
+}

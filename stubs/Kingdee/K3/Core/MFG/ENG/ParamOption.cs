@@ -1,0 +1,26 @@
+// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.ENG.ParamOption that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.Core.MFG.ENG.ParamOption
+{
+    public class BaseDataRefItem { }
+
+    public class BaseDataRefResult { }
+
+    public class BomModifyLogOption { }
+
+    public class BomQueryOption { }
+
+    public class BomSynOption { }
+
+    public class BopExpandOption { }
+
+    public class CreateCalendarOption { }
+
+    public class ECNQueryOption { }
+
+    public class MaterialForbidQueryOption { }
+
+    public class MemBomExpandOption { }
+
+    public class SqlBomExpandOption { }
+}

@@ -1,0 +1,19 @@
+// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.ENG.Parameter that src/ uses, with only the members its calls need.
+using Kingdee.BOS;
+
+namespace Kingdee.K3.Core.MFG.ENG.Parameter
+{
+    public class ECNClearLogQueryOption { }
+
+    public class ECNClearOldMtrlBuildParam { }
+
+    public class ECNClearOldMtrlOption
+    {
+        public Context Ctx { get; set; }
+    }
+
+    public class ECNClearStockInfoOption
+    {
+        public Context Ctx { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.ENG.ProductModel.Expression that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.Core.MFG.ENG.ProductModel.Expression
+{
+    public class AbstractModelExpression { }
+
+    public class AbstractRule { }
+
+    public class ModelVariableOption { }
+}
