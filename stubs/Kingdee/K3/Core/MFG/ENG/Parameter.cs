@@ -1,5 +1,4 @@
 // Stand-in for the application server: the types of Kingdee.K3.Core.MFG.ENG.Parameter that src/ uses, with only the members its calls need.
-using Kingdee.BOS;
 
 namespace Kingdee.K3.Core.MFG.ENG.Parameter
 {
@@ -9,11 +8,11 @@ namespace Kingdee.K3.Core.MFG.ENG.Parameter
 
     public class ECNClearOldMtrlOption
     {
-        public Context Ctx { get; set; }
+        public object Ctx { get; set; }
     }
 
     public class ECNClearStockInfoOption
     {
-        public Context Ctx { get; set; }
+        public object Ctx { get; set; }
     }
 }
