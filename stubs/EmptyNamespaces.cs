@@ -8,6 +8,8 @@ namespace Kingdee.BOS.Util { }
 namespace Kingdee.K3.Contracts.MFG.InforMessage { }
 namespace Kingdee.K3.Core.MFG.ENG.ECN { }
 namespace Kingdee.K3.Core.MFG.ENG.ProductModel.Rule { }
+namespace Kingdee.K3.Core.MFG.PLN.MasterPlanApproval { }
+namespace Kingdee.K3.Core.MFG.PLN.Simulation.ParamOption { }
 namespace Kingdee.K3.Core.MFG.SFC.Mobile { }
 namespace Kingdee.K3.MFG.DI.Common.Core.ReturnValue { }
 namespace Kingdee.K3.MFG.ENG.BomExpand.DataTransfers { }

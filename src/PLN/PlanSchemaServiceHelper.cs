@@ -1,6 +1,6 @@
 using Kingdee.BOS;
 using Kingdee.BOS.Orm.DataEntity;
-using Kingdee.K3.Core.MFG.EnumConst.Enums;
+using static Kingdee.K3.Core.MFG.EnumConst.Enums;
 using Kingdee.K3.MFG.Contracts;
 using Kingdee.K3.MFG.Contracts.PLN;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using Kingdee.BOS.Core.Metadata;
 using Kingdee.BOS.Orm;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.BOS.Orm.Metadata.DataEntity;
-using Kingdee.K3.Core.MFG.EnumConst.Enums;
+using static Kingdee.K3.Core.MFG.EnumConst.Enums;
 using Kingdee.K3.Core.MFG.PLN.Reserved;
 using Kingdee.K3.Core.MFG.PLN.Reserved.ReserveArgs;
 using Kingdee.K3.MFG.Contracts;

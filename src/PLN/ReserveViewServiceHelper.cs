@@ -3,7 +3,7 @@ using Kingdee.BOS.Core.BusinessFlow.ReserveLogic;
 using Kingdee.BOS.Core.DynamicForm;
 using Kingdee.BOS.Core.Metadata;
 using Kingdee.BOS.Orm.DataEntity;
-using Kingdee.K3.Core.MFG.EnumConst.Enums;
+using static Kingdee.K3.Core.MFG.EnumConst.Enums;
 using Kingdee.K3.Core.MFG.PLN.Reserved;
 using Kingdee.K3.MFG.Contracts;
 using Kingdee.K3.MFG.Contracts.PLN;

@@ -4,7 +4,7 @@ using Kingdee.BOS.Core.DynamicForm;
 using Kingdee.BOS.Orm;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.BOS.Orm.Metadata.DataEntity;
-using Kingdee.K3.Core.MFG.EnumConst.Enums;
+using static Kingdee.K3.Core.MFG.EnumConst.Enums;
 using Kingdee.K3.Core.MFG.PLN.Simulation;
 using Kingdee.K3.Core.MFG.PLN.Simulation.ParamOption;
 using Kingdee.K3.MFG.Contracts;

@@ -13,4 +13,6 @@ namespace Kingdee.BOS.Core.DynamicForm
     public interface IOperationResult { }
 
     public class ListSelectedRowCollection { }
+
+    public class OperateResultCollection { }
 }

@@ -5,5 +5,15 @@ namespace Kingdee.BOS.Core.Enums
     public class BOSEnums
     {
         public enum Enu_BaseDataPolicyType { }
+
+        public enum Enu_BillStatus
+        {
+            C
+        }
+
+        public enum Enu_ForbidStatus
+        {
+            A
+        }
     }
 }

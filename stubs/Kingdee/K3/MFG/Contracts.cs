@@ -18,6 +18,7 @@ using Kingdee.K3.Core.BD;
 using Kingdee.K3.Core.MFG.Common;
 using Kingdee.K3.Core.MFG.ENG.ParamOption;
 using Kingdee.K3.MFG.Contracts.ENG;
+using Kingdee.K3.MFG.Contracts.PLN;
 
 namespace Kingdee.K3.MFG.Contracts
 {
@@ -159,6 +160,8 @@ namespace Kingdee.K3.MFG.Contracts
         public static IECNClearOldMtrlService GetECNClearOldMtrlService(Context ctx) => GetService<IECNClearOldMtrlService>(ctx);
         public static IENGCommonService GetENGCommonService(Context ctx) => GetService<IENGCommonService>(ctx);
         public static IFormulaCalcService GetFormulaCalcService(Context ctx) => GetService<IFormulaCalcService>(ctx);
+        public static IMtrlDSDataSumCalcService GetMtrlDSDataSumCalcService(Context ctx) => GetService<IMtrlDSDataSumCalcService>(ctx);
+        public static IPCPlatFormService GetPCPlatFormService(Context ctx) => GetService<IPCPlatFormService>(ctx);
         public static IProductModelRuleService GetProductModelRuleService(Context ctx) => GetService<IProductModelRuleService>(ctx);
         public static ISubStituteService GetSubStituteService(Context ctx) => GetService<ISubStituteService>(ctx);
         public static ITempCalService GetTempCalService(Context ctx) => GetService<ITempCalService>(ctx);

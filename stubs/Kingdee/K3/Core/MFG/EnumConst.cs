@@ -9,5 +9,22 @@ namespace Kingdee.K3.Core.MFG.EnumConst
         public enum Enu_BOMUse { }
 
         public enum Enu_CalendarOwnerLayerType { }
+
+        public class PLN_MrpModel
+        {
+            public enum Enu_DirectDemandSourceType { }
+
+            public enum Enu_MrpLogDetailClass { }
+        }
+
+        public class PLN_ReserveModel
+        {
+            public enum Enu_ReserveQueryType
+            {
+                DefaultType
+            }
+
+            public enum Enu_ReserveType { }
+        }
     }
 }

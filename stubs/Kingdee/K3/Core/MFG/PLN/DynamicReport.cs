@@ -1,0 +1,10 @@
+// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.PLN.DynamicReport that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.Core.MFG.PLN.DynamicReport
+{
+    public class MasterPlanApprovalQueryParam { }
+
+    public class PLNTimeZoneField { }
+
+    public class PLNTimeZoneSetting { }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.PLN.Reserved.ReserveArgs that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.Core.MFG.PLN.Reserved.ReserveArgs
+{
+    public class BomChildDemandInfo { }
+
+    public class ReserveArgs<T> { }
+
+    public class ReserveChangeRow { }
+
+    public class ReserveOperationResult { }
+}
