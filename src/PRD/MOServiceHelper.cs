@@ -5,7 +5,7 @@ using Kingdee.BOS.Core.DynamicForm;
 using Kingdee.BOS.Core.Metadata;
 using Kingdee.BOS.Orm;
 using Kingdee.BOS.Orm.DataEntity;
-using Kingdee.K3.Core.MFG.EnumConst.Enums;
+using static Kingdee.K3.Core.MFG.EnumConst.Enums;
 using Kingdee.K3.Core.MFG.PRD.ParamOption;
 using Kingdee.K3.MFG.Contracts;
 using Kingdee.K3.MFG.Contracts.PRD;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Kingdee.BOS;
 using Kingdee.BOS.App.Core;
-using Kingdee.BOS.Context;
 using Kingdee.BOS.Core;
 using Kingdee.BOS.Core.Bill;
 using Kingdee.BOS.Core.BusinessFlow;

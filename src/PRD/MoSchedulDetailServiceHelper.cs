@@ -1,4 +1,4 @@
-using Kingdee.BOS.Context;
+using Kingdee.BOS;
 using Kingdee.BOS.Core.DynamicForm;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.K3.MFG.Contracts;

@@ -1,6 +1,5 @@
 using Kingdee.BOS;
 using Kingdee.BOS.App.Core;
-using Kingdee.BOS.Context;
 using Kingdee.BOS.Core;
 using Kingdee.BOS.Core.Bill;
 using Kingdee.BOS.Core.BusinessFlow;

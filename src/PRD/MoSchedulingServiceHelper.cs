@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Kingdee.BOS;
 using Kingdee.BOS.App.Core;
-using Kingdee.BOS.Context;
 using Kingdee.BOS.Core;
 using Kingdee.BOS.Core.Bill;
 using Kingdee.BOS.Core.BusinessFlow;

@@ -151,12 +151,12 @@ namespace Kingdee.K3.MFG.ServiceHelper.PRD
         public static void PrdTransInBills(Context ctx, BuildPrdMonEndOption buildPrdMonEndOption, string taskId)
         {
             // Same acquire and close pattern as PrdTransOutBills, with the same arguments passed
-            // through.
+            // through to the service's transfer-in.
             IPRDMonEndTransferService queryService = MFGServiceFactory.GetMonEndTransferService(ctx);
 
             try
             {
-                queryService.PrdTransOutBills(ctx, buildPrdMonEndOption, taskId);
+                queryService.PrdTransInBills(ctx, buildPrdMonEndOption, taskId);
             }
             finally
             {

@@ -24,6 +24,7 @@ namespace ServiceHelper.Tests
             { "MFGServiceHelper.GetPermtedOrgList", "builds its own organisation query and keeps its service open" },
             { "DICommonServericeHelper.InterfaceCall", "calls the SCADA data platform over HTTP" },
             { "DICommonServericeHelper.Read2Buffer", "reads a stream, no service" },
+            { "PPBOMServiceHelper.GetBasePickedQtyGetlstPmp", "gets its service inline and never closes it, as written" },
         };
 
         private class ServiceFault : Exception

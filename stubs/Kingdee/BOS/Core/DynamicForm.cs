@@ -5,12 +5,16 @@ namespace Kingdee.BOS.Core.DynamicForm
 {
     public class AbstractBaseDataView { }
 
+    public class CVAConvertOption { }
+
     public interface IDynamicFormView
     {
         Context Context { get; }
     }
 
     public interface IOperationResult { }
+
+    public class LineChangeOption { }
 
     public class ListSelectedRowCollection { }
 

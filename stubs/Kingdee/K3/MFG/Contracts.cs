@@ -19,6 +19,7 @@ using Kingdee.K3.Core.MFG.Common;
 using Kingdee.K3.Core.MFG.ENG.ParamOption;
 using Kingdee.K3.MFG.Contracts.ENG;
 using Kingdee.K3.MFG.Contracts.PLN;
+using Kingdee.K3.MFG.Contracts.PRD;
 
 namespace Kingdee.K3.MFG.Contracts
 {
@@ -62,6 +63,7 @@ namespace Kingdee.K3.MFG.Contracts
         long GetDefCurrencyAndExchangeTypeByBizOrgID(Context ctx, long subOrgId, long acctSystemId);
         bool GetDownloadStatus(Context ctx, string token);
         DynamicObjectCollection GetDynamicObjectCollection(Context ctx, QueryBuilderParemeter para, List<SqlParam> paramList);
+        DynamicObjectCollection GetEntryIsForTansfer(Context ctx, List<long> entryIds, string tableName, string tableNameB);
         DynamicObject GetFieldMapping(Context ctx, string mappingName);
         DynamicObjectCollection GetMFGBusinessConflict(Context ctx, string bizBillType, string srcBillType);
         DynamicObjectCollection GetMFGBusinessConflict(Context ctx, string bizBillType, string srcBillType, List<long> orgIds);
@@ -77,6 +79,7 @@ namespace Kingdee.K3.MFG.Contracts
         List<DynamicObject> GetPerMissionItem(Context ctx, List<string> permissionItemIds);
         List<long> GetPermissionOrg(Context ctx, BusinessObject bizObject, string permissionId);
         Dictionary<DynamicObject, string> GetPlanDimensionString(Context ctx, string curMaterialName, string curAuxPtyName, string bomName, string strMtoNoName, List<DynamicObject> rowData);
+        void GetPureDecimalGcb(decimal dec1, decimal dec2, ref decimal num1, ref decimal num2);
         DynamicObjectCollection GetSaleOrderRootMOInfo(Context ctx, long soEntryId);
         DynamicObjectCollection GetSourceAuxDataByPolicy(Context ctx, string srcFormId, string curFormId, List<long> lstSrcEntityRowId, RelatedFlexGroupField flexField, out List<FieldMapElement> lstLockFieldMaps);
         DynamicObjectCollection GetSourceDataByPolicy(Context ctx, string srcFormId, string curFormId, List<long> lstSrcEntityRowId, List<string> lstlockFieldKey, out List<FieldMapElement> lstLockFieldMaps, LotField lockLotField);
@@ -154,16 +157,37 @@ namespace Kingdee.K3.MFG.Contracts
 
         public static IBOMAuxPtyBulkEditService GetBOMAuxPtyBulkEditService(Context ctx) => GetService<IBOMAuxPtyBulkEditService>(ctx);
         public static IBOMSynUpdateService GetBOMSynUpdateService(Context ctx) => GetService<IBOMSynUpdateService>(ctx);
+        public static IBackFlushService GetBackFlushService(Context ctx) => GetService<IBackFlushService>(ctx);
         public static IBomQueryService GetBomQueryService(Context ctx) => GetService<IBomQueryService>(ctx);
         public static ICalendarService GetCalendarService(Context ctx) => GetService<ICalendarService>(ctx);
         public static ICommonService GetCommonService(Context ctx) => GetService<ICommonService>(ctx);
         public static IECNClearOldMtrlService GetECNClearOldMtrlService(Context ctx) => GetService<IECNClearOldMtrlService>(ctx);
         public static IENGCommonService GetENGCommonService(Context ctx) => GetService<IENGCommonService>(ctx);
+        public static IFeedMtrlService GetFeedMtrlService(Context ctx) => GetService<IFeedMtrlService>(ctx);
         public static IFormulaCalcService GetFormulaCalcService(Context ctx) => GetService<IFormulaCalcService>(ctx);
+        public static IInStockService GetInStockService(Context ctx) => GetService<IInStockService>(ctx);
+        public static IIssueMtrlQueryService GetIssueMtrlQueryService(Context ctx) => GetService<IIssueMtrlQueryService>(ctx);
+        public static IMoBatchEditService GetMoBatchEditService(Context ctx) => GetService<IMoBatchEditService>(ctx);
+        public static IMoBillListQueryService GetMoBillListQueryService(Context ctx) => GetService<IMoBillListQueryService>(ctx);
+        public static IMoBillSplitService GetMoBillSplitService(Context ctx) => GetService<IMoBillSplitService>(ctx);
+        public static IMoDirectSendingService GetMoDirectSendingService(Context ctx) => GetService<IMoDirectSendingService>(ctx);
+        public static IMoReserveService GetMoReserveService(Context ctx) => GetService<IMoReserveService>(ctx);
+        public static IMoRptService GetMoRptService(Context ctx) => GetService<IMoRptService>(ctx);
+        public static IMoScheduleService GetMoScheduleService(Context ctx) => GetService<IMoScheduleService>(ctx);
+        public static IMOService GetMoService(Context ctx) => GetService<IMOService>(ctx);
+        public static IPRDMonEndTransferService GetMonEndTransferService(Context ctx) => GetService<IPRDMonEndTransferService>(ctx);
         public static IMtrlDSDataSumCalcService GetMtrlDSDataSumCalcService(Context ctx) => GetService<IMtrlDSDataSumCalcService>(ctx);
         public static IPCPlatFormService GetPCPlatFormService(Context ctx) => GetService<IPCPlatFormService>(ctx);
+        public static IPPBOMService GetPPBOMService(Context ctx) => GetService<IPPBOMService>(ctx);
+        public static IPRDInStkPickMtlService GetPRDInStkPickMtlService(Context ctx) => GetService<IPRDInStkPickMtlService>(ctx);
+        public static IPickMtrlService GetPickMtrlService(Context ctx) => GetService<IPickMtrlService>(ctx);
+        public static IPrepareMtrlService GetPrepareMtrlService(Context ctx) => GetService<IPrepareMtrlService>(ctx);
         public static IProductModelRuleService GetProductModelRuleService(Context ctx) => GetService<IProductModelRuleService>(ctx);
+        public static IReturnMtrService GetReturnMtrService(Context ctx) => GetService<IReturnMtrService>(ctx);
+        public static ISetOfFeedMtrService GetSetOfFeedMtrService(Context ctx) => GetService<ISetOfFeedMtrService>(ctx);
+        public static ISetOfPickMtrService GetSetOfPickMtrService(Context ctx) => GetService<ISetOfPickMtrService>(ctx);
         public static ISubStituteService GetSubStituteService(Context ctx) => GetService<ISubStituteService>(ctx);
         public static ITempCalService GetTempCalService(Context ctx) => GetService<ITempCalService>(ctx);
+        public static ITraceMtrlQueryService GetTraceMtrlQueryService(Context ctx) => GetService<ITraceMtrlQueryService>(ctx);
     }
 }

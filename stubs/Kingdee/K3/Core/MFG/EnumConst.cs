@@ -6,9 +6,20 @@ namespace Kingdee.K3.Core.MFG.EnumConst
     {
         public enum Enu_BOMCateGory { }
 
+        public enum Enu_BOMChildType { }
+
         public enum Enu_BOMUse { }
 
         public enum Enu_CalendarOwnerLayerType { }
+
+        public enum Enu_MOPMCtrlItem
+        {
+            BIL
+        }
+
+        public enum Enu_MOREQ_Status { }
+
+        public enum Enu_SysParaLossFormula { }
 
         public class PLN_MrpModel
         {

@@ -14,6 +14,8 @@ namespace Kingdee.K3.Core.MFG.ENG.ParamOption
 
     public class BopExpandOption { }
 
+    public class BulkMoveMtrlParam { }
+
     public class CreateCalendarOption { }
 
     public class ECNQueryOption { }
@@ -22,5 +24,9 @@ namespace Kingdee.K3.Core.MFG.ENG.ParamOption
 
     public class MemBomExpandOption { }
 
+    public class MonBatchMoveMtrlOption { }
+
     public class SqlBomExpandOption { }
+
+    public class SrcOScheQueryOption { }
 }

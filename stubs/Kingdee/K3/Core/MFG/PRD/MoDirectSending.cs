@@ -1,0 +1,10 @@
+// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.PRD.MoDirectSending that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.Core.MFG.PRD.MoDirectSending
+{
+    public class BuildBillParam { }
+
+    public class MoSearchParam { }
+
+    public class QueryPickParam { }
+}
