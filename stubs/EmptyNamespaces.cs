@@ -7,7 +7,6 @@ namespace Kingdee.BOS.Core.BusinessRule { }
 namespace Kingdee.BOS.Core.EntityElement { }
 namespace Kingdee.BOS.Core.Interaction { }
 namespace Kingdee.BOS.Core.Metadata.ElementService { }
-namespace Kingdee.BOS.Core.Metadata.EntityElement { }
 namespace Kingdee.BOS.Core.Metadata.OperationElement { }
 namespace Kingdee.BOS.Core.Metadata.ServiceOperationElement { }
 namespace Kingdee.BOS.Core.Msg { }
@@ -36,6 +35,7 @@ namespace Kingdee.K3.Core.MFG.PRD.PRDReport { }
 namespace Kingdee.K3.Core.MFG.PRD.SchedulingMatch { }
 namespace Kingdee.K3.Core.MFG.SFC.Mobile { }
 namespace Kingdee.K3.Core.MFG.SFS.ParamOption { }
+namespace Kingdee.K3.MFG.Contracts.SFC { }
 namespace Kingdee.K3.MFG.DI.Common.Core.ReturnValue { }
 namespace Kingdee.K3.MFG.ENG.BomExpand.DataTransfers { }
 namespace Kingdee.K3.MFG.PLN.Common.Core { }

@@ -3,4 +3,6 @@
 namespace Kingdee.BOS.Core.List
 {
     public class ListSelBillShowParameter { }
+
+    public class ListSelectedRow { }
 }

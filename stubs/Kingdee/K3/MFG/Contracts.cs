@@ -20,6 +20,7 @@ using Kingdee.K3.Core.MFG.ENG.ParamOption;
 using Kingdee.K3.MFG.Contracts.ENG;
 using Kingdee.K3.MFG.Contracts.PLN;
 using Kingdee.K3.MFG.Contracts.PRD;
+using Kingdee.K3.MFG.Contracts.QM;
 
 namespace Kingdee.K3.MFG.Contracts
 {
@@ -186,6 +187,7 @@ namespace Kingdee.K3.MFG.Contracts
         public static IReturnMtrService GetReturnMtrService(Context ctx) => GetService<IReturnMtrService>(ctx);
         public static ISetOfFeedMtrService GetSetOfFeedMtrService(Context ctx) => GetService<ISetOfFeedMtrService>(ctx);
         public static ISetOfPickMtrService GetSetOfPickMtrService(Context ctx) => GetService<ISetOfPickMtrService>(ctx);
+        public static IStockInspectService GetStockInspectService(Context ctx) => GetService<IStockInspectService>(ctx);
         public static ISubStituteService GetSubStituteService(Context ctx) => GetService<ISubStituteService>(ctx);
         public static ITempCalService GetTempCalService(Context ctx) => GetService<ITempCalService>(ctx);
         public static ITraceMtrlQueryService GetTraceMtrlQueryService(Context ctx) => GetService<ITraceMtrlQueryService>(ctx);

@@ -19,6 +19,8 @@ namespace Kingdee.K3.Core.MFG.EnumConst
 
         public enum Enu_MOREQ_Status { }
 
+        public enum Enu_QM_InspectResult { }
+
         public enum Enu_SysParaLossFormula { }
 
         public class PLN_MrpModel
