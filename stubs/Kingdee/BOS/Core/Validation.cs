@@ -1,0 +1,6 @@
+// Stand-in for the platform: the types of Kingdee.BOS.Core.Validation that src/ uses, with only the members its calls need.
+
+namespace Kingdee.BOS.Core.Validation
+{
+    public class ValidationErrorInfo { }
+}
