@@ -6,7 +6,7 @@ using Kingdee.BOS.Core.Validation;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.BOS.Orm;
 using Kingdee.K3.Core.MFG.EnumConst;
-using Kingdee.K3.Core.MFG.EnumConst.Enums;
+using static Kingdee.K3.Core.MFG.EnumConst.Enums;
 using Kingdee.K3.Core.MFG.SFC;
 using Kingdee.K3.Core.MFG.SFC.SFCStruct;
 using Kingdee.K3.MFG.Contracts;

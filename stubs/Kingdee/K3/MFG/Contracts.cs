@@ -21,6 +21,7 @@ using Kingdee.K3.MFG.Contracts.ENG;
 using Kingdee.K3.MFG.Contracts.PLN;
 using Kingdee.K3.MFG.Contracts.PRD;
 using Kingdee.K3.MFG.Contracts.QM;
+using Kingdee.K3.MFG.Contracts.SFC;
 
 namespace Kingdee.K3.MFG.Contracts
 {
@@ -156,16 +157,25 @@ namespace Kingdee.K3.MFG.Contracts
             }
         }
 
+        public static IAlertBillService GetAlertBillService(Context ctx) => GetService<IAlertBillService>(ctx);
+        public static IAlertScheduleService GetAlertScheduleService(Context ctx) => GetService<IAlertScheduleService>(ctx);
         public static IBOMAuxPtyBulkEditService GetBOMAuxPtyBulkEditService(Context ctx) => GetService<IBOMAuxPtyBulkEditService>(ctx);
         public static IBOMSynUpdateService GetBOMSynUpdateService(Context ctx) => GetService<IBOMSynUpdateService>(ctx);
         public static IBackFlushService GetBackFlushService(Context ctx) => GetService<IBackFlushService>(ctx);
         public static IBomQueryService GetBomQueryService(Context ctx) => GetService<IBomQueryService>(ctx);
         public static ICalendarService GetCalendarService(Context ctx) => GetService<ICalendarService>(ctx);
         public static ICommonService GetCommonService(Context ctx) => GetService<ICommonService>(ctx);
+        public static IDispacthRptPermService GetDispacthRptPermService(Context ctx) => GetService<IDispacthRptPermService>(ctx);
+        public static IDispatchDetailService GetDispatchDetailService(Context ctx) => GetService<IDispatchDetailService>(ctx);
         public static IECNClearOldMtrlService GetECNClearOldMtrlService(Context ctx) => GetService<IECNClearOldMtrlService>(ctx);
         public static IENGCommonService GetENGCommonService(Context ctx) => GetService<IENGCommonService>(ctx);
+        public static IExportLogService GetExportLogService(Context ctx) => GetService<IExportLogService>(ctx);
         public static IFeedMtrlService GetFeedMtrlService(Context ctx) => GetService<IFeedMtrlService>(ctx);
+        public static IFixWriteBackService GetFixWriteBackService(Context ctx) => GetService<IFixWriteBackService>(ctx);
         public static IFormulaCalcService GetFormulaCalcService(Context ctx) => GetService<IFormulaCalcService>(ctx);
+        public static IOperationTransferService GetIOperationTransferService(Context ctx) => GetService<IOperationTransferService>(ctx);
+        public static ITransSendMessageTestService GetITransSendMessageTestService(Context ctx) => GetService<ITransSendMessageTestService>(ctx);
+        public static IWarnParseService GetIWarnParseService(Context ctx) => GetService<IWarnParseService>(ctx);
         public static IInStockService GetInStockService(Context ctx) => GetService<IInStockService>(ctx);
         public static IIssueMtrlQueryService GetIssueMtrlQueryService(Context ctx) => GetService<IIssueMtrlQueryService>(ctx);
         public static IMoBatchEditService GetMoBatchEditService(Context ctx) => GetService<IMoBatchEditService>(ctx);
@@ -176,8 +186,20 @@ namespace Kingdee.K3.MFG.Contracts
         public static IMoRptService GetMoRptService(Context ctx) => GetService<IMoRptService>(ctx);
         public static IMoScheduleService GetMoScheduleService(Context ctx) => GetService<IMoScheduleService>(ctx);
         public static IMOService GetMoService(Context ctx) => GetService<IMOService>(ctx);
+        public static IGetModelService GetModelService(Context ctx) => GetService<IGetModelService>(ctx);
         public static IPRDMonEndTransferService GetMonEndTransferService(Context ctx) => GetService<IPRDMonEndTransferService>(ctx);
         public static IMtrlDSDataSumCalcService GetMtrlDSDataSumCalcService(Context ctx) => GetService<IMtrlDSDataSumCalcService>(ctx);
+        public static IOEECalculateService GetOEECalculateService(Context ctx) => GetService<IOEECalculateService>(ctx);
+        public static IOperOutGroupService GetOperOutGroupService(Context ctx) => GetService<IOperOutGroupService>(ctx);
+        public static IOperProcBalanceService GetOperProcBalanceService(Context ctx) => GetService<IOperProcBalanceService>(ctx);
+        public static IOperUnitConvertService GetOperUnitConvertService(Context ctx) => GetService<IOperUnitConvertService>(ctx);
+        public static IOperationLogService GetOperationLogService(Context ctx) => GetService<IOperationLogService>(ctx);
+        public static IOperationPickMtrlService GetOperationPickMtrlService(Context ctx) => GetService<IOperationPickMtrlService>(ctx);
+        public static IOperationPlanning4TransferService GetOperationPlanning4TransferService(Context ctx) => GetService<IOperationPlanning4TransferService>(ctx);
+        public static IOperationPlanningService GetOperationPlanningService(Context ctx) => GetService<IOperationPlanningService>(ctx);
+        public static IOperationReportGenerateService GetOperationReportGenerateService(Context ctx) => GetService<IOperationReportGenerateService>(ctx);
+        public static IOperationReportService GetOperationReportService(Context ctx) => GetService<IOperationReportService>(ctx);
+        public static IOptRpt2LotSNRelationService GetOptRpt2LotSNRelationService(Context ctx) => GetService<IOptRpt2LotSNRelationService>(ctx);
         public static IPCPlatFormService GetPCPlatFormService(Context ctx) => GetService<IPCPlatFormService>(ctx);
         public static IPPBOMService GetPPBOMService(Context ctx) => GetService<IPPBOMService>(ctx);
         public static IPRDInStkPickMtlService GetPRDInStkPickMtlService(Context ctx) => GetService<IPRDInStkPickMtlService>(ctx);
@@ -185,8 +207,13 @@ namespace Kingdee.K3.MFG.Contracts
         public static IPrepareMtrlService GetPrepareMtrlService(Context ctx) => GetService<IPrepareMtrlService>(ctx);
         public static IProductModelRuleService GetProductModelRuleService(Context ctx) => GetService<IProductModelRuleService>(ctx);
         public static IReturnMtrService GetReturnMtrService(Context ctx) => GetService<IReturnMtrService>(ctx);
+        public static IReworkConsoleService GetReworkConsoleService(Context ctx) => GetService<IReworkConsoleService>(ctx);
+        public static IReworkSeqService GetReworkSeqService(Context ctx) => GetService<IReworkSeqService>(ctx);
+        public static IReworkSubstitutionService GetReworkSubstitutionService(Context ctx) => GetService<IReworkSubstitutionService>(ctx);
+        public static ISchedulingModelService GetSchedulingModelService(Context ctx) => GetService<ISchedulingModelService>(ctx);
         public static ISetOfFeedMtrService GetSetOfFeedMtrService(Context ctx) => GetService<ISetOfFeedMtrService>(ctx);
         public static ISetOfPickMtrService GetSetOfPickMtrService(Context ctx) => GetService<ISetOfPickMtrService>(ctx);
+        public static IShopWorkBenchService GetShopWorkBenchService(Context ctx) => GetService<IShopWorkBenchService>(ctx);
         public static IStockInspectService GetStockInspectService(Context ctx) => GetService<IStockInspectService>(ctx);
         public static ISubStituteService GetSubStituteService(Context ctx) => GetService<ISubStituteService>(ctx);
         public static ITempCalService GetTempCalService(Context ctx) => GetService<ITempCalService>(ctx);

@@ -14,7 +14,8 @@ namespace Kingdee.K3.Core.MFG.EnumConst
 
         public enum Enu_MOPMCtrlItem
         {
-            BIL
+            BIL,
+            领料数量
         }
 
         public enum Enu_MOREQ_Status { }

@@ -1,6 +1,7 @@
 // Stand-in for the application server: the types of Kingdee.K3.MFG.Contracts.APS that src/ uses, with only the members its calls need.
 using System.Collections.Generic;
 using Kingdee.BOS;
+using Kingdee.BOS.Core;
 using Kingdee.BOS.Core.DynamicForm;
 using Kingdee.BOS.Core.Metadata;
 using Kingdee.BOS.Orm;

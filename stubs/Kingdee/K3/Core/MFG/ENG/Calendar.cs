@@ -6,5 +6,11 @@ namespace Kingdee.K3.Core.MFG.ENG.Calendar
 
     public class CalendarCalcRowInfo { }
 
+    public class CalendarParameter { }
+
+    public class SFCTimeZoneField { }
+
+    public class SFCTimeZoneSetting { }
+
     public class WorkCalTreeData { }
 }

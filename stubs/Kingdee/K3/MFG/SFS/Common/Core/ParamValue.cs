@@ -4,5 +4,17 @@ namespace Kingdee.K3.MFG.SFS.Common.Core.ParamValue
 {
     public class DIStatusChangeParam { }
 
+    public class GenReworkSeqParam { }
+
+    public class RPTTaskCacheVO4ReworkConsole { }
+
+    public class ReworkCompleteData { }
+
+    public class ReworkConsoleData { }
+
+    public class SFSGetBadItemsResult { }
+
     public class SFSLoginPLParam { }
+
+    public class ScanMaterialInfo { }
 }

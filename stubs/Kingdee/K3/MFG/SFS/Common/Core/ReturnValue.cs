@@ -2,5 +2,7 @@
 
 namespace Kingdee.K3.MFG.SFS.Common.Core.ReturnValue
 {
+    public class SFSDefaultResult { }
+
     public class SFSReturnInfo<T> { }
 }

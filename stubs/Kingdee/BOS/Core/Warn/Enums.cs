@@ -1,0 +1,13 @@
+// Stand-in for the platform: the types of Kingdee.BOS.Core.Warn.Enums that src/ uses, with only the members its calls need.
+
+namespace Kingdee.BOS.Core.Warn.Enums
+{
+    public class WarnEnums
+    {
+        public class ExecuteType { }
+    }
+
+    public class WarnRunResult { }
+
+    public class WarnSchedule { }
+}

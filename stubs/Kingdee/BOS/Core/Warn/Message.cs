@@ -1,0 +1,8 @@
+// Stand-in for the platform: the types of Kingdee.BOS.Core.Warn.Message that src/ uses, with only the members its calls need.
+
+namespace Kingdee.BOS.Core.Warn.Message
+{
+    public class UserMember { }
+
+    public class WarnMessageVeriable { }
+}

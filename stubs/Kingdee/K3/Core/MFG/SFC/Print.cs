@@ -1,0 +1,6 @@
+// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.SFC.Print that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.Core.MFG.SFC.Print
+{
+    public class HmiPrintDataInfos { }
+}
