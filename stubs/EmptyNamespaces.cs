@@ -27,6 +27,7 @@ namespace Kingdee.BOS.WebApi.ServicesStub { }
 namespace Kingdee.BOS.WorkflowMember { }
 namespace Kingdee.K3.Contracts.MFG.InforMessage { }
 namespace Kingdee.K3.Core.BD.ServiceArgs { }
+namespace Kingdee.K3.Core.MFG.DI { }
 namespace Kingdee.K3.Core.MFG.ENG.ECN { }
 namespace Kingdee.K3.Core.MFG.ENG.Matroute { }
 namespace Kingdee.K3.Core.MFG.ENG.ProductModel.Rule { }
@@ -46,12 +47,10 @@ namespace Kingdee.K3.Core.MFG.PRD.PickMtrl { }
 namespace Kingdee.K3.Core.MFG.PRD.SchedulingMatch { }
 namespace Kingdee.K3.Core.MFG.SFC.Mobile { }
 namespace Kingdee.K3.Core.MFG.SFC.ReworkConsole { }
-namespace Kingdee.K3.Core.MFG.SFS.ParamOption { }
 namespace Kingdee.K3.Core.SFC.Report { }
 namespace Kingdee.K3.Core.SFC.Task { }
 namespace Kingdee.K3.Core.SFC.WorkBench { }
 namespace Kingdee.K3.MFG.DI.Common.Core.ReturnValue { }
 namespace Kingdee.K3.MFG.ENG.BomExpand.DataTransfers { }
 namespace Kingdee.K3.MFG.PLN.Common.Core { }
-namespace Kingdee.K3.MFG.SFC.Common.Core { }
 namespace Kingdee.K3.MFG.SFS.Common.Core.ReturnValue.DispatchConsole { }

@@ -7,6 +7,8 @@ namespace Kingdee.BOS.Core.DynamicForm
 
     public class CVAConvertOption { }
 
+    public class ExtendedDataEntity { }
+
     public interface IDynamicFormModel { }
 
     public interface IDynamicFormView

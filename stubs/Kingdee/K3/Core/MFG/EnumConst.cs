@@ -14,8 +14,8 @@ namespace Kingdee.K3.Core.MFG.EnumConst
 
         public enum Enu_MOPMCtrlItem
         {
-            BIL,
-            领料数量
+            领料数量,
+            BIL
         }
 
         public enum Enu_MOREQ_Status { }

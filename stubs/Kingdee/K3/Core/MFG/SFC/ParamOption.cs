@@ -5,4 +5,6 @@ namespace Kingdee.K3.Core.MFG.SFC.ParamOption
     public class OperCharacteristic { }
 
     public class ReportDelayAuditParam { }
+
+    public class UserTaskOperationRecordParam { }
 }

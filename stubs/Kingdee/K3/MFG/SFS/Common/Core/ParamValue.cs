@@ -6,6 +6,8 @@ namespace Kingdee.K3.MFG.SFS.Common.Core.ParamValue
 
     public class GenReworkSeqParam { }
 
+    public class ProductDataInCacheParam { }
+
     public class RPTTaskCacheVO4ReworkConsole { }
 
     public class ReworkCompleteData { }

@@ -4,5 +4,7 @@ namespace Kingdee.K3.MFG.SFS.Common.Core.ReturnValue
 {
     public class SFSDefaultResult { }
 
+    public class SFSInnerReturnInfo<T> { }
+
     public class SFSReturnInfo<T> { }
 }

@@ -1,0 +1,10 @@
+// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.SFS.ParamOption that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.Core.MFG.SFS.ParamOption
+{
+    public class FeedMtrlParam { }
+
+    public class PickMtrlParam { }
+
+    public class ReturnMtrlParam { }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the application server: the types of Kingdee.K3.MFG.SFS.Common.Core.Offline that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.MFG.SFS.Common.Core.Offline
+{
+    public class OfflineCheckOption { }
+
+    public class OfflineRepairOption { }
+
+    public class OfflineSyncOption { }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the application server: the types of Kingdee.K3.MFG.SFS.Common.Core.ParamValue.SFSReplateMaterial that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.MFG.SFS.Common.Core.ParamValue.SFSReplateMaterial
+{
+    public class InputMaterial { }
+
+    public class InputMaterialInfoDTO { }
+}
