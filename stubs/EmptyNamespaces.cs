@@ -10,6 +10,7 @@ namespace Kingdee.BOS.Core.DynamicForm.PlugIn.Args { }
 namespace Kingdee.BOS.Core.EntityElement { }
 namespace Kingdee.BOS.Core.Interaction { }
 namespace Kingdee.BOS.Core.List.PlugIn.Args { }
+namespace Kingdee.BOS.Core.Metadata.DataEntitySet { }
 namespace Kingdee.BOS.Core.Metadata.ElementService { }
 namespace Kingdee.BOS.Core.Metadata.OperationElement { }
 namespace Kingdee.BOS.Core.Metadata.ServiceOperationElement { }
@@ -47,6 +48,8 @@ namespace Kingdee.K3.Core.MFG.PRD.PickMtrl { }
 namespace Kingdee.K3.Core.MFG.PRD.SchedulingMatch { }
 namespace Kingdee.K3.Core.MFG.SFC.Mobile { }
 namespace Kingdee.K3.Core.MFG.SFC.ReworkConsole { }
+namespace Kingdee.K3.Core.MFG.SUB.MonEndTransfer { }
+namespace Kingdee.K3.Core.MFG.SUB.SubScheduling { }
 namespace Kingdee.K3.Core.SFC.Report { }
 namespace Kingdee.K3.Core.SFC.Task { }
 namespace Kingdee.K3.Core.SFC.WorkBench { }

@@ -10,7 +10,7 @@ using Kingdee.BOS.Orm;
 using Kingdee.K3.MFG.Contracts;
 using Kingdee.K3.MFG.Contracts.SUB;
 using Kingdee.BOS.Orm.Metadata;
-using Kingdee.K3.Core.MFG.EnumConst.Enums;
+using static Kingdee.K3.Core.MFG.EnumConst.Enums;
 using Kingdee.K3.Core.MFG.PRD.PickedMtrl;
 
 namespace Kingdee.K3.MFG.ServiceHelper.SUB

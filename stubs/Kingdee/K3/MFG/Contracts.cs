@@ -22,6 +22,7 @@ using Kingdee.K3.MFG.Contracts.PLN;
 using Kingdee.K3.MFG.Contracts.PRD;
 using Kingdee.K3.MFG.Contracts.QM;
 using Kingdee.K3.MFG.Contracts.SFC;
+using Kingdee.K3.MFG.Contracts.SUB;
 
 namespace Kingdee.K3.MFG.Contracts
 {
@@ -210,11 +211,25 @@ namespace Kingdee.K3.MFG.Contracts
         public static IReworkConsoleService GetReworkConsoleService(Context ctx) => GetService<IReworkConsoleService>(ctx);
         public static IReworkSeqService GetReworkSeqService(Context ctx) => GetService<IReworkSeqService>(ctx);
         public static IReworkSubstitutionService GetReworkSubstitutionService(Context ctx) => GetService<IReworkSubstitutionService>(ctx);
+        public static ISUBBFReturnMtrlService GetSUBBFReturnMtrlService(Context ctx) => GetService<ISUBBFReturnMtrlService>(ctx);
+        public static ISUBBackFlushService GetSUBBackFlushService(Context ctx) => GetService<ISUBBackFlushService>(ctx);
+        public static ISUBCommonService GetSUBCommonService(Context ctx) => GetService<ISUBCommonService>(ctx);
+        public static ISUBFeedMtrlService GetSUBFeedMtrService(Context ctx) => GetService<ISUBFeedMtrlService>(ctx);
+        public static ISUBInStkPickMtlService GetSUBInStkPickMtlService(Context ctx) => GetService<ISUBInStkPickMtlService>(ctx);
+        public static ISUBPPBOMService GetSUBPPBOMService(Context ctx) => GetService<ISUBPPBOMService>(ctx);
+        public static ISUBPickMtrlService GetSUBPickMtrService(Context ctx) => GetService<ISUBPickMtrlService>(ctx);
+        public static ISUBPickMtrlService GetSUBPickMtrlService(Context ctx) => GetService<ISUBPickMtrlService>(ctx);
+        public static ISUBReqOrderSplitService GetSUBReqOrderSplitService(Context ctx) => GetService<ISUBReqOrderSplitService>(ctx);
+        public static ISUBReturnMtrService GetSUBReturnMtrService(Context ctx) => GetService<ISUBReturnMtrService>(ctx);
+        public static ISUBSetOfFeedMtrService GetSUBSetOfFeedMtrService(Context ctx) => GetService<ISUBSetOfFeedMtrService>(ctx);
         public static ISchedulingModelService GetSchedulingModelService(Context ctx) => GetService<ISchedulingModelService>(ctx);
         public static ISetOfFeedMtrService GetSetOfFeedMtrService(Context ctx) => GetService<ISetOfFeedMtrService>(ctx);
         public static ISetOfPickMtrService GetSetOfPickMtrService(Context ctx) => GetService<ISetOfPickMtrService>(ctx);
         public static IShopWorkBenchService GetShopWorkBenchService(Context ctx) => GetService<IShopWorkBenchService>(ctx);
         public static IStockInspectService GetStockInspectService(Context ctx) => GetService<IStockInspectService>(ctx);
+        public static ISubBillListQueryService GetSubBillListQueryService(Context ctx) => GetService<ISubBillListQueryService>(ctx);
+        public static ISubReqOrderReserveService GetSubReqOrderReserveService(Context ctx) => GetService<ISubReqOrderReserveService>(ctx);
+        public static ISubReqOrderService GetSubReqOrderService(Context ctx) => GetService<ISubReqOrderService>(ctx);
         public static ISubStituteService GetSubStituteService(Context ctx) => GetService<ISubStituteService>(ctx);
         public static ITempCalService GetTempCalService(Context ctx) => GetService<ITempCalService>(ctx);
         public static ITraceMtrlQueryService GetTraceMtrlQueryService(Context ctx) => GetService<ITraceMtrlQueryService>(ctx);

@@ -22,6 +22,11 @@ namespace Kingdee.K3.Core.MFG.EnumConst
 
         public enum Enu_QM_InspectResult { }
 
+        public enum Enu_ROPMCtrlItem
+        {
+            ActualPickCtrl
+        }
+
         public enum Enu_SysParaLossFormula { }
 
         public class PLN_MrpModel

@@ -4,5 +4,7 @@ namespace Kingdee.K3.Core.MFG.PRD.BackFlush
 {
     public class BackFlushParam { }
 
+    public class SUBBackFlushSearchParam { }
+
     public class SearchParam { }
 }

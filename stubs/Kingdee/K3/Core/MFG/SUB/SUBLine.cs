@@ -1,0 +1,8 @@
+// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.SUB.SUBLine that src/ uses, with only the members its calls need.
+
+namespace Kingdee.K3.Core.MFG.SUB.SUBLine
+{
+    public class SubLineScheduleAdjustOption { }
+
+    public class SubSchedulingOption { }
+}
