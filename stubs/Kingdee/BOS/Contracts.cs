@@ -1,4 +1,4 @@
-// Stand-in for the platform: the types of Kingdee.BOS.Contracts that src/ uses, with only the members its calls need.
+// Stand-in for the platform's contracts and service factory, and beside them StandInServer, the stand-in for the application server.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -1,4 +1,4 @@
-// Stand-in for the platform: the types of Kingdee.BOS.JSON that src/ uses, with only the members its calls need.
+// Stand-in for the platform: the types of this namespace that src/ uses, with only the members its calls need.
 using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Nodes;

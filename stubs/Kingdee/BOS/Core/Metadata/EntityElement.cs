@@ -1,4 +1,4 @@
-// Stand-in for the platform: the types of Kingdee.BOS.Core.Metadata.EntityElement that src/ uses, with only the members its calls need.
+// Stand-in for the platform: the types of this namespace that src/ uses, with only the members its calls need.
 
 namespace Kingdee.BOS.Core.Metadata.EntityElement
 {

@@ -1,4 +1,4 @@
-// Stand-in for the application server: the types of Kingdee.K3.Core.MFG.EnumConst that src/ uses, with only the members its calls need.
+// Stand-in for the application server: the types of this namespace that src/ uses, with only the members its calls need.
 
 namespace Kingdee.K3.Core.MFG.EnumConst
 {
@@ -14,8 +14,8 @@ namespace Kingdee.K3.Core.MFG.EnumConst
 
         public enum Enu_MOPMCtrlItem
         {
-            领料数量,
-            BIL
+            BIL,
+            领料数量
         }
 
         public enum Enu_MOREQ_Status { }

@@ -1,4 +1,4 @@
-// Stand-in for the application server: the types of Kingdee.K3.MFG.Contracts.SFC that src/ uses, with only the members its calls need.
+// Stand-in for the application server: the types of this namespace that src/ uses, with only the members its calls need.
 using System;
 using System.Collections.Generic;
 using Kingdee.BOS;

@@ -1,4 +1,4 @@
-// Stand-in for the application server: the types of Kingdee.K3.MFG.SFS.Common.Core.ParamValue.DispatchConsole that src/ uses, with only the members its calls need.
+// Stand-in for the application server: the types of this namespace that src/ uses, with only the members its calls need.
 
 namespace Kingdee.K3.MFG.SFS.Common.Core.ParamValue.DispatchConsole
 {
