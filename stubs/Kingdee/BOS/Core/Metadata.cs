@@ -10,6 +10,6 @@ namespace Kingdee.BOS.Core.Metadata
 
     public class SelectorItemInfo
     {
-        public SelectorItemInfo(string arg1) { }
+        public SelectorItemInfo(string key) { }
     }
 }
