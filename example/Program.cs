@@ -70,7 +70,7 @@ namespace Example
             StandInServer.Register(typeof(ICommonService), c => new Organisations());
             foreach (string function in new[] { "101", "104" })
             {
-                List<long> orgs = MFGServiceHelper.GetPermtedOrgList(ctx, "PRD_MO", "view", function);
+                List<long> orgs = MFGServiceHelper.GetPermtedOrgList(ctx, "FORM_A", "view", function);
                 Console.WriteLine("Permitted organisations with function " + function + ": " + string.Join(", ", orgs));
             }
 

@@ -113,16 +113,16 @@ namespace ServiceHelper.Tests
             OrgTable table = new OrgTable();
             StandInServer.Register(typeof(ICommonService), c => table);
 
-            MFGServiceHelper.GetPermtedOrgList(ctx, "PRD_MO", "fce8b1aca2144beeb3c6655eaf78bc34", "1'2");
+            MFGServiceHelper.GetPermtedOrgList(ctx, "FORM_A", "view", "1'2");
 
             Assert.Equal(" FDOCUMENTSTATUS = 'C' AND FFORBIDSTATUS = 'A' AND FORGFUNCTIONS LIKE '%1''2%' ", table.Query.FilterClauseWihtKey);
             Assert.Equal("ORG_Organizations", table.Query.FormId);
             Assert.False(table.Query.RequiresDataPermission);
             Assert.Single(table.Query.SelectItems);
-            Assert.Equal("PRD_MO", table.Form.Id);
-            Assert.Equal("fce8b1aca2144beeb3c6655eaf78bc34", table.PermissionItem);
+            Assert.Equal("FORM_A", table.Form.Id);
+            Assert.Equal("view", table.PermissionItem);
 
-            MFGServiceHelper.GetPermtedOrgList(ctx, "PRD_MO", "item", null);
+            MFGServiceHelper.GetPermtedOrgList(ctx, "FORM_A", "item", null);
 
             Assert.Contains("FORGFUNCTIONS LIKE '%%'", table.Query.FilterClauseWihtKey);
         }
@@ -135,7 +135,7 @@ namespace ServiceHelper.Tests
             table.Permitted.AddRange(new long[] { 1, 3, 4 });
             StandInServer.Register(typeof(ICommonService), c => table);
 
-            List<long> orgs = MFGServiceHelper.GetPermtedOrgList(ctx, "PRD_MO", "item", "5");
+            List<long> orgs = MFGServiceHelper.GetPermtedOrgList(ctx, "FORM_A", "item", "5");
 
             Assert.Equal(new long[] { 3, 1 }, orgs);
         }

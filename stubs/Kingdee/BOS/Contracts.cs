@@ -67,7 +67,7 @@ namespace Kingdee.BOS.Contracts
             }
             foreach (MethodInfo candidate in type.GetMethods(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (candidate.Name != method.Name || candidate.IsGenericMethod != method.IsGenericMethod)
+                if (candidate.Name != method.Name || candidate.GetGenericArguments().Length != method.GetGenericArguments().Length)
                 {
                     continue;
                 }
