@@ -141,14 +141,16 @@ namespace Kingdee.K3.MFG.ServiceHelper.DI
                 }
 
                 //获得响应
-                var response = (HttpWebResponse)request.GetResponse();
+                using (var response = (HttpWebResponse)request.GetResponse())
                 //获得响应结果
-                Stream responseStream = response.GetResponseStream();
-                // The reply is read in full and decoded as UTF-8. It is returned as the platform
-                // sent it, without checking that it is JSON.
-                byte[] resultBytes = DICommonServericeHelper.Read2Buffer(responseStream, 2048);
-                message = Encoding.UTF8.GetString(resultBytes);
-                return message;
+                using (Stream responseStream = response.GetResponseStream())
+                {
+                    // The reply is read in full and decoded as UTF-8. It is returned as the platform
+                    // sent it, without checking that it is JSON.
+                    byte[] resultBytes = DICommonServericeHelper.Read2Buffer(responseStream, 2048);
+                    message = Encoding.UTF8.GetString(resultBytes);
+                    return message;
+                }
             }
             catch (System.Net.WebException ex)
             {
