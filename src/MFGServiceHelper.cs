@@ -661,37 +661,44 @@ namespace Kingdee.K3.MFG.ServiceHelper
             // orgFunctions, then keeps only those the permission check also returns. The result
             // follows the order of the organisation query, not the order of the permission list.
             ICommonService service = MFGServiceFactory.GetService<ICommonService>(ctx);
-            List<long> result = new List<long>();
-            List<SelectorItemInfo> sic = new List<SelectorItemInfo>();
-            sic.Add(new SelectorItemInfo("FORGID"));
-            // Null is treated as empty, which makes the pattern '%%', so every audited,
-            // non-forbidden organisation matches. Each single quote is doubled so the value stays
-            // inside the SQL string literal. For example, "1'2" becomes "1''2".
-            string filterString = string.Format(" FDOCUMENTSTATUS = 'C' AND FFORBIDSTATUS = 'A' AND FORGFUNCTIONS LIKE '%{0}%' ", (orgFunctions ?? string.Empty).Replace("'", "''"));
-            QueryBuilderParemeter builder = new QueryBuilderParemeter();
-            builder.FormId = "ORG_Organizations";
-            builder.SelectItems = sic;
-            builder.FilterClauseWihtKey = filterString;
-            // Data permission is turned off here because the permission-item check below does the
-            // filtering. With it on, organisations could be dropped before that check runs.
-            builder.RequiresDataPermission = false;
-            // Passing null means the query runs without SQL parameters. The filter text above
-            // carries its values inline.
-            DynamicObjectCollection dyOrgCol = service.GetDynamicObjectCollection(ctx, builder, null);
-
-            // 获取有功能权限的组织集合
-            List<long> permitedOrgIdLst = service.GetPermissionOrg(ctx, new BusinessObject() { Id = formId }, permItem);
-            foreach (DynamicObject fOrgId in dyOrgCol)
+            try
             {
-                // Contains scans the whole list for each row, so the cost grows as rows ×
-                // permitted organisations. Both sides are converted to long because the query
-                // column may come back as another numeric type.
-                if (permitedOrgIdLst.Contains(Convert.ToInt64(fOrgId["FORGID"])))
+                List<long> result = new List<long>();
+                List<SelectorItemInfo> sic = new List<SelectorItemInfo>();
+                sic.Add(new SelectorItemInfo("FORGID"));
+                // Null is treated as empty, which makes the pattern '%%', so every audited,
+                // non-forbidden organisation matches. Each single quote is doubled so the value stays
+                // inside the SQL string literal. For example, "1'2" becomes "1''2".
+                string filterString = string.Format(" FDOCUMENTSTATUS = 'C' AND FFORBIDSTATUS = 'A' AND FORGFUNCTIONS LIKE '%{0}%' ", (orgFunctions ?? string.Empty).Replace("'", "''"));
+                QueryBuilderParemeter builder = new QueryBuilderParemeter();
+                builder.FormId = "ORG_Organizations";
+                builder.SelectItems = sic;
+                builder.FilterClauseWihtKey = filterString;
+                // Data permission is turned off here because the permission-item check below does the
+                // filtering. With it on, organisations could be dropped before that check runs.
+                builder.RequiresDataPermission = false;
+                // Passing null means the query runs without SQL parameters. The filter text above
+                // carries its values inline.
+                DynamicObjectCollection dyOrgCol = service.GetDynamicObjectCollection(ctx, builder, null);
+
+                // 获取有功能权限的组织集合
+                List<long> permitedOrgIdLst = service.GetPermissionOrg(ctx, new BusinessObject() { Id = formId }, permItem);
+                foreach (DynamicObject fOrgId in dyOrgCol)
                 {
-                    result.Add(Convert.ToInt64(fOrgId["FORGID"]));
+                    // Contains scans the whole list for each row, so the cost grows as rows ×
+                    // permitted organisations. Both sides are converted to long because the query
+                    // column may come back as another numeric type.
+                    if (permitedOrgIdLst.Contains(Convert.ToInt64(fOrgId["FORGID"])))
+                    {
+                        result.Add(Convert.ToInt64(fOrgId["FORGID"]));
+                    }
                 }
+                return result;
             }
-            return result;
+            finally
+            {
+                MFGServiceFactory.CloseService(service);
+            }
         }
         #endregion
 

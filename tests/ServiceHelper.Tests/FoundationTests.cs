@@ -128,7 +128,7 @@ namespace ServiceHelper.Tests
         }
 
         [Fact]
-        public void PermittedOrgsKeepTheQueryOrderAndCompareIdsAsLong()
+        public void PermittedOrgsKeepTheQueryOrderCompareIdsAsLongAndCloseTheService()
         {
             OrgTable table = new OrgTable();
             table.Rows.AddRange(new[] { Org(3), Org(2L), Org(1m) });
@@ -138,6 +138,7 @@ namespace ServiceHelper.Tests
             List<long> orgs = MFGServiceHelper.GetPermtedOrgList(ctx, "FORM_A", "item", "5");
 
             Assert.Equal(new long[] { 3, 1 }, orgs);
+            Assert.Equal("close ICommonService", StandInServer.Journal.Last());
         }
 
         private class ProgressLog

@@ -21,7 +21,7 @@ namespace ServiceHelper.Tests
         // The methods with logic of their own, tested on their own, and why the rule doesn't fit them.
         private static readonly Dictionary<string, string> OwnLogic = new Dictionary<string, string>
         {
-            { "MFGServiceHelper.GetPermtedOrgList", "builds its own organisation query and keeps its service open" },
+            { "MFGServiceHelper.GetPermtedOrgList", "builds its own organisation query" },
             { "DICommonServericeHelper.InterfaceCall", "calls the SCADA data platform over HTTP" },
             { "DICommonServericeHelper.Read2Buffer", "reads a stream, no service" },
             { "PPBOMServiceHelper.GetBasePickedQtyGetlstPmp", "gets its service inline and never closes it, as written" },
