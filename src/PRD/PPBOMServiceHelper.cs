@@ -226,7 +226,7 @@ namespace Kingdee.K3.MFG.ServiceHelper.PRD
 			IPPBOMService ppbomservice = MFGServiceFactory.GetPPBOMService(ctx);
 			try
 			{
-				return ppbomservice.PPBOMIsInputBom(ctx, lstMoEntryId, false);
+				return ppbomservice.PPBOMIsInputBom(ctx, lstMoEntryId, isRam);
 			}
 			finally
 			{
@@ -439,8 +439,16 @@ namespace Kingdee.K3.MFG.ServiceHelper.PRD
         {
             // lstPmp is passed by ref, so the caller's variable may point at a different list
             // after the call, and the picked and returned parameters are read from it afterwards.
-            // The service is obtained inline here and is not held in a local.
-            return MFGServiceFactory.GetPPBOMService(ctx).GetBasePickedQtyGetlstPmp(ctx, lstMoEntryId, excludeOptRptIds, ref lstPmp, ctrlItem, isValidatOpt);
+            // The service is held in a local and closed once the call completes.
+            IPPBOMService ppbomservice = MFGServiceFactory.GetPPBOMService(ctx);
+            try
+            {
+                return ppbomservice.GetBasePickedQtyGetlstPmp(ctx, lstMoEntryId, excludeOptRptIds, ref lstPmp, ctrlItem, isValidatOpt);
+            }
+            finally
+            {
+                MFGServiceFactory.CloseService(ppbomservice);
+            }
         }
 		/// <summary>
 		/// 设置生产领料已领用量

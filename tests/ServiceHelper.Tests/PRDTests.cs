@@ -10,7 +10,7 @@ using Xunit;
 namespace ServiceHelper.Tests
 {
     /// <summary>
-    /// Production: a production-order helper, and the month-end transfers out and in.
+    /// Production: a production-order helper, the input-BOM query, and the month-end transfers out and in.
     /// </summary>
     public class PRDTests
     {
@@ -36,6 +36,17 @@ namespace ServiceHelper.Tests
 
             Assert.Equal(new[] { "MO007", "MO012" }, MOServiceHelper.GetMoBillNOByMoId(ctx, new List<long> { 7, 12 }));
             Assert.Equal(new[] { "open IMOService", "IMOService.GetMoBillNOByMoId", "close IMOService" }, StandInServer.Journal);
+        }
+
+        [Fact]
+        public void InputBomQueryPassesTheCallersRamFlag()
+        {
+            object[] asked = null;
+            StandInServer.Register(typeof(IPPBOMService), c => AnyContract.For(typeof(IPPBOMService), (method, args) => { asked = args; return null; }));
+
+            PPBOMServiceHelper.PPBOMIsInputBom(ctx, new List<long> { 3 }, true);
+
+            Assert.Equal(true, asked[2]);
         }
 
         [Fact]

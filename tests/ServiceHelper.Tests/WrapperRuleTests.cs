@@ -24,7 +24,6 @@ namespace ServiceHelper.Tests
             { "MFGServiceHelper.GetPermtedOrgList", "builds its own organisation query" },
             { "DICommonServericeHelper.InterfaceCall", "calls the SCADA data platform over HTTP" },
             { "DICommonServericeHelper.Read2Buffer", "reads a stream, no service" },
-            { "PPBOMServiceHelper.GetBasePickedQtyGetlstPmp", "gets its service inline and never closes it, as written" },
             { "OperUnitConvertServiceHelper.getPrecisionQty", "rounds by the unit's precision, no service" },
             { "OptRptWriteBackServiceHelper.OptRptAutoCheckInspectionSheet", "swallows the service's failure" },
         };
