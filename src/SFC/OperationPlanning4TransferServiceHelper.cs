@@ -112,8 +112,7 @@ namespace Kingdee.K3.MFG.ServiceHelper.SFC
         }
 
         /// <summary>
-        /// isFilterByOperUnit is never forwarded; the service always gets false here, whatever the
-        /// caller passes.
+        /// isFilterByOperUnit is forwarded to the service as the caller passes it.
         /// </summary>
         public static DynamicObject GetOutSrcDataByPriceList(Context ctx, DynamicObject optPlan, DynamicObject operData, DateTime billDate, string priceType = null, bool isFilterByOperUnit = false)
         {
@@ -122,7 +121,7 @@ namespace Kingdee.K3.MFG.ServiceHelper.SFC
             {
                 // billDate is passed on so the price list can be looked up for that date, unlike
                 // the overload without a date.
-                return service.GetOutSrcDataByPriceList(ctx, optPlan, operData, billDate, priceType, false);
+                return service.GetOutSrcDataByPriceList(ctx, optPlan, operData, billDate, priceType, isFilterByOperUnit);
             }
             finally
             {

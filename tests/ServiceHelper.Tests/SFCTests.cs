@@ -12,8 +12,8 @@ using Xunit;
 namespace ServiceHelper.Tests
 {
     /// <summary>
-    /// Shop-floor control: an operation-planning helper, unit-precision rounding and the report
-    /// write-back that swallows its failure.
+    /// Shop-floor control: an operation-planning helper, the dated price-list lookup, unit-precision
+    /// rounding and the report write-back that swallows its failure.
     /// </summary>
     public class SFCTests
     {
@@ -41,6 +41,17 @@ namespace ServiceHelper.Tests
 
             Assert.Equal(3, dispatched[33]);
             Assert.Equal(new[] { "open IOperationPlanningService", "IOperationPlanningService.GetDetailDispByIds", "close IOperationPlanningService" }, StandInServer.Journal);
+        }
+
+        [Fact]
+        public void DatedPriceListLookupPassesTheCallersOperUnitFilter()
+        {
+            object[] asked = null;
+            StandInServer.Register(typeof(IOperationPlanning4TransferService), c => AnyContract.For(typeof(IOperationPlanning4TransferService), (method, args) => { asked = args; return null; }));
+
+            OperationPlanning4TransferServiceHelper.GetOutSrcDataByPriceList(ctx, new DynamicObject(), new DynamicObject(), new DateTime(2026, 12, 14), "P1", true);
+
+            Assert.Equal(true, asked[5]);
         }
 
         [Theory]
