@@ -1580,7 +1580,7 @@ namespace Kingdee.K3.MFG.ServiceHelper.SFS
 			DynamicObject[] result;
 			try
 			{
-				result = service.GetDispatchDataByStatus(ctx, currScancode, flag, null);
+				result = service.GetDispatchDataByStatus(ctx, currScancode, flag, selKeys);
 			}
 			finally
 			{
@@ -1595,7 +1595,7 @@ namespace Kingdee.K3.MFG.ServiceHelper.SFS
 			DynamicObject[] result;
 			try
 			{
-				result = service.GetDispatchDataByStatus(ctx, currScancode, flag, isFuzzy, null);
+				result = service.GetDispatchDataByStatus(ctx, currScancode, flag, isFuzzy, selKeys);
 			}
 			finally
 			{
@@ -1610,7 +1610,7 @@ namespace Kingdee.K3.MFG.ServiceHelper.SFS
 			DynamicObject[] result;
 			try
 			{
-				result = service.GetDispatchDataByStatus(ctx, currScancode, flag, isFuzzy, IsWorkReportAgent, null);
+				result = service.GetDispatchDataByStatus(ctx, currScancode, flag, isFuzzy, IsWorkReportAgent, selKeys);
 			}
 			finally
 			{
@@ -1842,7 +1842,7 @@ namespace Kingdee.K3.MFG.ServiceHelper.SFS
 			ExtendedDataEntity[] result;
 			try
 			{
-				result = service.GetDispatchDatasMouldOutByGroupId(ctx, groupId, null);
+				result = service.GetDispatchDatasMouldOutByGroupId(ctx, groupId, selKeys);
 			}
 			finally
 			{

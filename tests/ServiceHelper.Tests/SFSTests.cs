@@ -10,7 +10,8 @@ using Xunit;
 namespace ServiceHelper.Tests
 {
     /// <summary>
-    /// The shop-floor system: a discrete-dispatch bar-code lookup through the factory.
+    /// The shop-floor system: a discrete-dispatch bar-code lookup through the factory, and the
+    /// dispatch-data queries that take field keys.
     /// </summary>
     public class SFSTests
     {
@@ -44,6 +45,21 @@ namespace ServiceHelper.Tests
             Assert.Equal(2, rows.Length);
             Assert.Equal("OP-0001 FSeqNumber,FOperNumber False", discrete.Asked);
             Assert.Equal(new[] { "open ISFSDiscreteService", "ISFSDiscreteService.GetOperPlanningDataByBarCode", "close ISFSDiscreteService" }, StandInServer.Journal);
+        }
+
+        [Fact]
+        public void DispatchDataByStatusAndMouldOutByGroupPassTheCallersFieldKeys()
+        {
+            List<object> asked = new List<object>();
+            StandInServer.Register(typeof(ISFSDiscreteService), c => AnyContract.For(typeof(ISFSDiscreteService), (method, args) => { asked.Add(args.Last()); return null; }));
+            List<string> keys = new List<string> { "FBillNo" };
+
+            SFSDiscreteServiceHelper.GetDispatchDataByStatus(ctx, "S1", 1, keys);
+            SFSDiscreteServiceHelper.GetDispatchDataByStatus(ctx, "S1", 1, true, keys);
+            SFSDiscreteServiceHelper.GetDispatchDataByStatus(ctx, "S1", 1, true, true, keys);
+            SFSDiscreteServiceHelper.GetDispatchDatasMouldOutByGroupId(ctx, 5, keys);
+
+            Assert.Equal(new object[] { keys, keys, keys, keys }, asked);
         }
     }
 }
