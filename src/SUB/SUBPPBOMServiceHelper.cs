@@ -156,7 +156,7 @@ namespace Kingdee.K3.MFG.ServiceHelper.SUB
             var serviceProvider = MFGServiceFactory.GetSUBPPBOMService(ctx);
             try
             {
-                return serviceProvider.PPBOMIsInputBom(ctx, lstMoEntryId, false);
+                return serviceProvider.PPBOMIsInputBom(ctx, lstMoEntryId, isRam);
             }
             finally
             {

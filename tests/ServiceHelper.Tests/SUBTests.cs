@@ -9,7 +9,7 @@ using Xunit;
 namespace ServiceHelper.Tests
 {
     /// <summary>
-    /// Subcontracting: a subcontract-requisition helper through the factory.
+    /// Subcontracting: a subcontract-requisition helper through the factory, and the input-BOM query.
     /// </summary>
     public class SUBTests
     {
@@ -36,6 +36,17 @@ namespace ServiceHelper.Tests
 
             Assert.Equal(new long[] { 71, 72, 91, 92 }, SubReqServiceHelper.GetSubEntryIdsBySubIds(ctx, new List<long> { 7, 9 }));
             Assert.Equal(new[] { "open ISubReqOrderService", "ISubReqOrderService.GetSubEntryIdsBySubIds", "close ISubReqOrderService" }, StandInServer.Journal);
+        }
+
+        [Fact]
+        public void InputBomQueryPassesTheCallersRamFlag()
+        {
+            object[] asked = null;
+            StandInServer.Register(typeof(ISUBPPBOMService), c => AnyContract.For(typeof(ISUBPPBOMService), (method, args) => { asked = args; return null; }));
+
+            SUBPPBOMServiceHelper.PPBOMIsInputBom(ctx, new List<long> { 3 }, true);
+
+            Assert.Equal(true, asked[2]);
         }
     }
 }
