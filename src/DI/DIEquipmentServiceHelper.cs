@@ -265,9 +265,7 @@ namespace Kingdee.K3.MFG.ServiceHelper.DI
             IDIEquipmentService service = MFGServiceFactory.GetService<IDIEquipmentService>(ctx);
             try
             {
-                // The fourth argument sent to the service is the literal false, whatever the
-                // caller passes for isDatum.
-                return service.DoGatherAndReport(ctx, equmColls, isReport, false);
+                return service.DoGatherAndReport(ctx, equmColls, isReport, isDatum);
             }
             finally
             {
@@ -1065,8 +1063,8 @@ namespace Kingdee.K3.MFG.ServiceHelper.DI
             IDIEquipmentService service = MFGServiceFactory.GetService<IDIEquipmentService>(ctx);
             try
             {
-                // Unlike DoGatherAndReport, isDatum is passed through here unchanged, and it
-                // defaults to false when omitted.
+                // As in DoGatherAndReport, isDatum is passed through unchanged, and it defaults to
+                // false when omitted.
                 return service.BatchTagDataGatherAndReport(ctx, eqmIds, isReport,isDatum);
             }
             finally

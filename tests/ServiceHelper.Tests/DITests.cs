@@ -9,6 +9,7 @@ using System.Text.Json;
 using System.Threading.Tasks;
 using Kingdee.BOS;
 using Kingdee.BOS.Contracts;
+using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.K3.MFG.Contracts.DI;
 using Kingdee.K3.MFG.ServiceHelper.DI;
 using Xunit;
@@ -16,7 +17,7 @@ using Xunit;
 namespace ServiceHelper.Tests
 {
     /// <summary>
-    /// Device integration: an equipment helper, and the SCADA data-platform call against a listener
+    /// Device integration: equipment helpers, and the SCADA data-platform call against a listener
     /// on this machine that stands in for the platform's server.
     /// </summary>
     public class DITests : IDisposable
@@ -101,6 +102,17 @@ namespace ServiceHelper.Tests
 
             Assert.Equal("running 12", DIEquipmentServiceHelper.GetEqumStatus(ctx, 12));
             Assert.Equal(new[] { "open IDIEquipmentService", "IDIEquipmentService.GetEqumStatus", "close IDIEquipmentService" }, StandInServer.Journal);
+        }
+
+        [Fact]
+        public void GatherAndReportPassesTheCallersDatumFlag()
+        {
+            object[] asked = null;
+            StandInServer.Register(typeof(IDIEquipmentService), c => AnyContract.For(typeof(IDIEquipmentService), (method, args) => { asked = args; return null; }));
+
+            DIEquipmentServiceHelper.DoGatherAndReport(ctx, new List<DynamicObject>(), false, true);
+
+            Assert.Equal(true, asked[3]);
         }
 
         [Fact]
