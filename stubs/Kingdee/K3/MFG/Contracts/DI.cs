@@ -64,7 +64,7 @@ namespace Kingdee.K3.MFG.Contracts.DI
         IOperationResult DITaskTrans(Context ctx, List<long> eqmIds, long receiveUserId, long shiftGroupId, long shiftSliceId, List<long> empOperIds);
         IOperationResult DITaskTrans(Context ctx, List<long> eqmIds, long receiveUserId, long shiftGroupId, long shiftSliceId, List<long> empOperIds, bool isFlexible);
         void DeviceNetWorkingAndReport(Context ctx, List<long> lstEqmIds);
-        List<string> DoGatherAndReport(Context ctx, List<DynamicObject> equmColls, bool isReport, bool arg4);
+        List<string> DoGatherAndReport(Context ctx, List<DynamicObject> equmColls, bool isReport, bool isDatum);
         List<string> DoWorkExecute(Context ctx, DIOperInfo opInfo, DIEqmInfo eqmInfo);
         void EmpChangeExecute(Context ctx, DIOperInfo opInfo, DIEqmInfo eqmInfo);
         void EndTask(Context ctx, DIHistoryTaskInfo taskInfo, DIEqmInfo eqmInfo, DIOperInfo operInfo, string finishQty, bool isSingleAutoSwitch);

@@ -363,7 +363,7 @@ namespace Kingdee.K3.MFG.Contracts.PRD
         List<long> GetStatusId(Context ctx, List<string> type);
         IEnumerable LoadPPBomData(Context ctx, DynamicObjectType dt, long moBillEntryId);
         List<DynamicObject> LoadPPBomData(Context ctx, List<long> moBillEntryIds);
-        DynamicObjectCollection PPBOMIsInputBom(Context ctx, List<long> lstMoEntryId, bool arg3);
+        DynamicObjectCollection PPBOMIsInputBom(Context ctx, List<long> lstMoEntryId, bool isRam);
         IOperationResult PushBill(Context ctx, string targetBillId, List<Tuple<string, int>> selectedBillNos, OperateOption option);
         void RecomputePPBOMQty(Context ctx, RecomputeQtyOption option, IOperationResult result);
         void RefreshInvetoryDatas(Context ctx, List<DynamicObject> ppBOMDatas);

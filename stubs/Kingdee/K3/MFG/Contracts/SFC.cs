@@ -145,8 +145,8 @@ namespace Kingdee.K3.MFG.Contracts.SFC
         bool CheckAuxProp(Context ctx, DynamicObject doInputAuxprop, DynamicObject doMaterial, long auxPropIdOfPrice);
         DynamicObject GetOperData(Context ctx, long operId);
         DynamicObjectCollection GetOutOperListByCurrInOp(Context ctx, DynamicObject operEntity);
-        DynamicObject GetOutSrcDataByPriceList(Context ctx, DynamicObject optPlan, DynamicObject operData, DateTime billDate, string priceType, bool arg6);
-        DynamicObject GetOutSrcDataByPriceList(Context ctx, DynamicObject optPlan, DynamicObject operData, string priceType, bool arg5);
+        DynamicObject GetOutSrcDataByPriceList(Context ctx, DynamicObject optPlan, DynamicObject operData, DateTime billDate, string priceType, bool isFilterByOperUnit);
+        DynamicObject GetOutSrcDataByPriceList(Context ctx, DynamicObject optPlan, DynamicObject operData, string priceType, bool isFilterByOperUnit);
         DynamicObjectCollection GetTransInOper(Context ctx, DynamicObject optPlan, string seqNumber, int transOutOperNumber);
         DynamicObjectCollection GetTransInOper(Context ctx, long transOutOperId);
         DynamicObjectCollection GetTransInOper4OutSrc(Context ctx, long transOutOperId);

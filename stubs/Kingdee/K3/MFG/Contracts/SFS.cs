@@ -230,12 +230,12 @@ namespace Kingdee.K3.MFG.Contracts.SFS
         DynamicObject[] GetDispatchDataByBarCodeAndStatusWithUserTask(Context ctx, bool isInUserTask, string barCode, int flag);
         ExtendedDataEntity[] GetDispatchDataByGroupId(Context ctx, long groupId);
         DynamicObject[] GetDispatchDataByStatus(Context ctx, string currScancode, int flag, bool isFuzzy, bool isPda, bool? isBatch, List<string> selKeys);
-        DynamicObject[] GetDispatchDataByStatus(Context ctx, string currScancode, int flag, bool isFuzzy, bool IsWorkReportAgent, object arg6);
-        DynamicObject[] GetDispatchDataByStatus(Context ctx, string currScancode, int flag, bool isFuzzy, object arg5);
-        DynamicObject[] GetDispatchDataByStatus(Context ctx, string currScancode, int flag, object arg4);
+        DynamicObject[] GetDispatchDataByStatus(Context ctx, string currScancode, int flag, bool isFuzzy, bool IsWorkReportAgent, List<string> selKeys);
+        DynamicObject[] GetDispatchDataByStatus(Context ctx, string currScancode, int flag, bool isFuzzy, List<string> selKeys);
+        DynamicObject[] GetDispatchDataByStatus(Context ctx, string currScancode, int flag, List<string> selKeys);
         DynamicObject[] GetDispatchDatasByGroupId(Context ctx, long groupId, List<string> selKeys);
         ExtendedDataEntity[] GetDispatchDatasMouldOut(Context ctx, List<long> lstMatIds, long processId, bool isEdit, List<string> selKeys);
-        ExtendedDataEntity[] GetDispatchDatasMouldOutByGroupId(Context ctx, long groupId, object arg3);
+        ExtendedDataEntity[] GetDispatchDatasMouldOutByGroupId(Context ctx, long groupId, List<string> selKeys);
         ExtendedDataEntity[] GetDispatchedOperPlanningDatas(Context ctx, List<string> selKeys, List<string> dispSelKeys);
         ExtendedDataEntity[] GetDispatchingOperPlanningDatas(Context ctx);
         DynamicObject[] GetDoingDispatchDatas(Context ctx, List<string> selKeys);

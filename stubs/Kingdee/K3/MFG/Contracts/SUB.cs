@@ -132,7 +132,7 @@ namespace Kingdee.K3.MFG.Contracts.SUB
         DynamicObjectCollection GetSubInfoByPPBOMId(Context ctx, List<long> lstPPBOMId);
         DynamicObject GetSubInfoByPPBOMId(Context ctx, long lPPBOMId);
         IEnumerable LoadPPBomData(Context ctx, DynamicObjectType dt, long moBillEntryId);
-        DynamicObjectCollection PPBOMIsInputBom(Context ctx, List<long> lstMoEntryId, bool arg3);
+        DynamicObjectCollection PPBOMIsInputBom(Context ctx, List<long> lstMoEntryId, bool isRam);
         IOperationResult PushBill(Context ctx, string targetBillId, List<Tuple<string, int>> selectedBillNos, OperateOption option);
         void RefreshInvetoryDatas(Context ctx, List<DynamicObject> ppBOMDatas);
         List<DynamicObject> RefreshInvetoryDatasForBackFlush(Context ctx, List<long> ppbomEntryIds);
