@@ -153,14 +153,14 @@ namespace Kingdee.K3.MFG.ServiceHelper.PLN
 		/// <returns>Dictionary<组织，计算结果编号></returns>
 		public static Dictionary<string, string> GetLatestMrpResultId(Context ctx)
 		{
-			var pQueueZoneService = MFGServiceFactory.GetService<IMrpComputeService>(ctx);
+			var computeService = MFGServiceFactory.GetService<IMrpComputeService>(ctx);
 			try
 			{
-				return pQueueZoneService.GetLatestMrpResultId(ctx);
+				return computeService.GetLatestMrpResultId(ctx);
 			}
 			finally
 			{
-				MFGServiceFactory.CloseService(pQueueZoneService);
+				MFGServiceFactory.CloseService(computeService);
 			}
 		}
 		/// <summary>
@@ -169,14 +169,14 @@ namespace Kingdee.K3.MFG.ServiceHelper.PLN
 		/// </summary>
 		public static string GetMrpComputeIdByBillNo(Context ctx, string mrpBillNo)
 		{
-			var pQueueZoneService = MFGServiceFactory.GetService<IMrpComputeService>(ctx);
+			var computeService = MFGServiceFactory.GetService<IMrpComputeService>(ctx);
 			try
 			{
-				return pQueueZoneService.GetMrpComputeIdByBillNo(ctx, mrpBillNo);
+				return computeService.GetMrpComputeIdByBillNo(ctx, mrpBillNo);
 			}
 			finally
 			{
-				MFGServiceFactory.CloseService(pQueueZoneService);
+				MFGServiceFactory.CloseService(computeService);
 			}
 		}
 

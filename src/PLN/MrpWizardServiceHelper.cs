@@ -26,14 +26,14 @@ namespace Kingdee.K3.MFG.ServiceHelper.PLN
 			// This obsolete overload always sends false for cross-organization write-off and 0 for
 			// the write-off scheme id. Callers that need either one should use the newer overload
 			// below.
-			var pQueueZoneService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
+			var pMrpWizardService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
 			try
 			{
-				return pQueueZoneService.GetFoEntryIdByFilter(ctx, dsOptionList, orgs, isOnlyMpsMaterial, isFromWriteOff, false, 0L);
+				return pMrpWizardService.GetFoEntryIdByFilter(ctx, dsOptionList, orgs, isOnlyMpsMaterial, isFromWriteOff, false, 0L);
 			}
 			finally
 			{
-				MFGServiceFactory.CloseService(pQueueZoneService);
+				MFGServiceFactory.CloseService(pMrpWizardService);
 			}
 		}
 		/// <summary>
@@ -45,16 +45,16 @@ namespace Kingdee.K3.MFG.ServiceHelper.PLN
 		[System.Obsolete("此方法已废弃，建议使用新的同名方法")]
 		public static DynamicObjectCollection GetSoEntryIdByFilter(Context ctx, List<object> dsOptionList,List<long> orgs, List<long> supplyOrgs, bool isOnlyMpsMaterial, bool isFromWriteOff = false)
 		{
-			var pQueueZoneService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
+			var pMrpWizardService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
 			try
 			{
 				// This matches the obsolete forecast overload above: cross-organization write-off
 				// is always off and the scheme id is always 0.
-				return pQueueZoneService.GetSoEntryIdByFilter(ctx, dsOptionList, orgs, supplyOrgs, isOnlyMpsMaterial, isFromWriteOff, false, 0L);
+				return pMrpWizardService.GetSoEntryIdByFilter(ctx, dsOptionList, orgs, supplyOrgs, isOnlyMpsMaterial, isFromWriteOff, false, 0L);
 			}
 			finally
 			{
-				MFGServiceFactory.CloseService(pQueueZoneService);
+				MFGServiceFactory.CloseService(pMrpWizardService);
 			}
 		}
 		/// <summary>
@@ -70,14 +70,14 @@ namespace Kingdee.K3.MFG.ServiceHelper.PLN
 		{
 			// The write-off scheme id is documented as set only when cross-organization write-off
 			// is enabled. With the flag false it is passed through as given.
-			var pQueueZoneService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
+			var pMrpWizardService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
 			try
 			{
-				return pQueueZoneService.GetFoEntryIdByFilter(ctx, dsOptionList, orgs, isOnlyMpsMaterial, isFromWriteOff, isEnableMultiOrgWriteOff, writeOffSchemeId);
+				return pMrpWizardService.GetFoEntryIdByFilter(ctx, dsOptionList, orgs, isOnlyMpsMaterial, isFromWriteOff, isEnableMultiOrgWriteOff, writeOffSchemeId);
 			}
 			finally
 			{
-				MFGServiceFactory.CloseService(pQueueZoneService);
+				MFGServiceFactory.CloseService(pMrpWizardService);
 			}
 		}
 		/// <summary>
@@ -91,16 +91,16 @@ namespace Kingdee.K3.MFG.ServiceHelper.PLN
 		/// <param name="writeOffSchemeId">预测核销方案id（开启预测跨组织核销时有赋值）</param>
 		public static DynamicObjectCollection GetSoEntryIdByFilter(Context ctx, List<object> dsOptionList, List<long> orgs, List<long> supplyOrgs, bool isOnlyMpsMaterial, bool isFromWriteOff, bool isEnableMultiOrgWriteOff, long writeOffSchemeId)
 		{
-			var pQueueZoneService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
+			var pMrpWizardService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
 			try
 			{
 				// The sales version also takes the supply organizations, which the forecast
 				// version does not.
-				return pQueueZoneService.GetSoEntryIdByFilter(ctx, dsOptionList, orgs, supplyOrgs, isOnlyMpsMaterial, isFromWriteOff, isEnableMultiOrgWriteOff, writeOffSchemeId);
+				return pMrpWizardService.GetSoEntryIdByFilter(ctx, dsOptionList, orgs, supplyOrgs, isOnlyMpsMaterial, isFromWriteOff, isEnableMultiOrgWriteOff, writeOffSchemeId);
 			}
 			finally
 			{
-				MFGServiceFactory.CloseService(pQueueZoneService);
+				MFGServiceFactory.CloseService(pMrpWizardService);
 			}
 		}
 		/// <summary>
@@ -109,14 +109,14 @@ namespace Kingdee.K3.MFG.ServiceHelper.PLN
 		/// </summary>
 		public static DynamicObjectCollection GetRoEntryIdByFilter(Context ctx, List<object> dsOptionList, List<long> orgs, bool isOnlyMpsMaterial, bool isFromWriteOff, bool isEnableMultiOrgWriteOff, long writeOffSchemeId)
 		{
-			var pQueueZoneService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
+			var pMrpWizardService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
 			try
 			{
-				return pQueueZoneService.GetRoEntryIdByFilter(ctx, dsOptionList, orgs, isOnlyMpsMaterial, isFromWriteOff, isEnableMultiOrgWriteOff, writeOffSchemeId);
+				return pMrpWizardService.GetRoEntryIdByFilter(ctx, dsOptionList, orgs, isOnlyMpsMaterial, isFromWriteOff, isEnableMultiOrgWriteOff, writeOffSchemeId);
 			}
 			finally
 			{
-				MFGServiceFactory.CloseService(pQueueZoneService);
+				MFGServiceFactory.CloseService(pMrpWizardService);
 			}
 		}
 		/// <summary>
@@ -127,14 +127,14 @@ namespace Kingdee.K3.MFG.ServiceHelper.PLN
 		/// <param name="isOnlyMpsMaterial">仅计算产品的需求（预测、工单包含产出物料、销售订单的母件）</param>
 		public static DynamicObjectCollection GetPlIdByFilter(Context ctx, List<object> dsOptionList, List<long> orgs, bool isOnlyMpsMaterial)
 		{
-			var pQueueZoneService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
+			var pMrpWizardService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
 			try
 			{
-				return pQueueZoneService.GetPlIdByFilter(ctx, dsOptionList, orgs, isOnlyMpsMaterial);
+				return pMrpWizardService.GetPlIdByFilter(ctx, dsOptionList, orgs, isOnlyMpsMaterial);
 			}
 			finally
 			{
-				MFGServiceFactory.CloseService(pQueueZoneService);
+				MFGServiceFactory.CloseService(pMrpWizardService);
 			}
 		}
 		/// <summary>
@@ -147,14 +147,14 @@ namespace Kingdee.K3.MFG.ServiceHelper.PLN
 		{
 			// This is the list variant of GetPlIdByFilter. Both take the same arguments and go to
 			// separate service members.
-			var pQueueZoneService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
+			var pMrpWizardService = MFGServiceFactory.GetService<IMrpWizardService>(ctx);
 			try
 			{
-				return pQueueZoneService.GetPlIdByFilter4List(ctx, dsOptionList, orgs, isOnlyMpsMaterial);
+				return pMrpWizardService.GetPlIdByFilter4List(ctx, dsOptionList, orgs, isOnlyMpsMaterial);
 			}
 			finally
 			{
-				MFGServiceFactory.CloseService(pQueueZoneService);
+				MFGServiceFactory.CloseService(pMrpWizardService);
 			}
 		}
 		/// <summary>
