@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
+using Kingdee.BOS.Contracts;
 using Xunit;
 
 // The stand-in server is one static journal and registry: tests take turns with it.
@@ -19,6 +21,17 @@ namespace ServiceHelper.Tests
             object proxy = DispatchProxy.Create(contract, typeof(AnyContract));
             ((AnyContract)proxy).Answer = answer;
             return proxy;
+        }
+
+        /// <summary>
+        /// Registers an answer for the contract with the stand-in server that keeps the arguments
+        /// of each call, in order, and answers null.
+        /// </summary>
+        public static List<object[]> RecordCalls(Type contract)
+        {
+            List<object[]> calls = new List<object[]>();
+            StandInServer.Register(contract, ctx => For(contract, (method, args) => { calls.Add(args); return null; }));
+            return calls;
         }
 
         protected override object Invoke(MethodInfo method, object[] args)

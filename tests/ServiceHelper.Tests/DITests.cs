@@ -107,12 +107,11 @@ namespace ServiceHelper.Tests
         [Fact]
         public void GatherAndReportPassesTheCallersDatumFlag()
         {
-            object[] asked = null;
-            StandInServer.Register(typeof(IDIEquipmentService), c => AnyContract.For(typeof(IDIEquipmentService), (method, args) => { asked = args; return null; }));
+            List<object[]> calls = AnyContract.RecordCalls(typeof(IDIEquipmentService));
 
             DIEquipmentServiceHelper.DoGatherAndReport(ctx, new List<DynamicObject>(), false, true);
 
-            Assert.Equal(true, asked[3]);
+            Assert.Equal(true, calls.Single()[3]);
         }
 
         [Fact]

@@ -41,12 +41,11 @@ namespace ServiceHelper.Tests
         [Fact]
         public void InputBomQueryPassesTheCallersRamFlag()
         {
-            object[] asked = null;
-            StandInServer.Register(typeof(IPPBOMService), c => AnyContract.For(typeof(IPPBOMService), (method, args) => { asked = args; return null; }));
+            List<object[]> calls = AnyContract.RecordCalls(typeof(IPPBOMService));
 
             PPBOMServiceHelper.PPBOMIsInputBom(ctx, new List<long> { 3 }, true);
 
-            Assert.Equal(true, asked[2]);
+            Assert.Equal(true, calls.Single()[2]);
         }
 
         [Fact]

@@ -46,12 +46,11 @@ namespace ServiceHelper.Tests
         [Fact]
         public void DatedPriceListLookupPassesTheCallersOperUnitFilter()
         {
-            object[] asked = null;
-            StandInServer.Register(typeof(IOperationPlanning4TransferService), c => AnyContract.For(typeof(IOperationPlanning4TransferService), (method, args) => { asked = args; return null; }));
+            List<object[]> calls = AnyContract.RecordCalls(typeof(IOperationPlanning4TransferService));
 
             OperationPlanning4TransferServiceHelper.GetOutSrcDataByPriceList(ctx, new DynamicObject(), new DynamicObject(), new DateTime(2026, 12, 14), "P1", true);
 
-            Assert.Equal(true, asked[5]);
+            Assert.Equal(true, calls.Single()[5]);
         }
 
         [Theory]

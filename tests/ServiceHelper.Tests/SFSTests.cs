@@ -50,8 +50,7 @@ namespace ServiceHelper.Tests
         [Fact]
         public void DispatchDataByStatusAndMouldOutByGroupPassTheCallersFieldKeys()
         {
-            List<object> asked = new List<object>();
-            StandInServer.Register(typeof(ISFSDiscreteService), c => AnyContract.For(typeof(ISFSDiscreteService), (method, args) => { asked.Add(args.Last()); return null; }));
+            List<object[]> calls = AnyContract.RecordCalls(typeof(ISFSDiscreteService));
             List<string> keys = new List<string> { "FBillNo" };
 
             SFSDiscreteServiceHelper.GetDispatchDataByStatus(ctx, "S1", 1, keys);
@@ -59,7 +58,7 @@ namespace ServiceHelper.Tests
             SFSDiscreteServiceHelper.GetDispatchDataByStatus(ctx, "S1", 1, true, true, keys);
             SFSDiscreteServiceHelper.GetDispatchDatasMouldOutByGroupId(ctx, 5, keys);
 
-            Assert.Equal(new object[] { keys, keys, keys, keys }, asked);
+            Assert.Equal(new object[] { keys, keys, keys, keys }, calls.Select(args => args.Last()));
         }
     }
 }

@@ -41,12 +41,11 @@ namespace ServiceHelper.Tests
         [Fact]
         public void InputBomQueryPassesTheCallersRamFlag()
         {
-            object[] asked = null;
-            StandInServer.Register(typeof(ISUBPPBOMService), c => AnyContract.For(typeof(ISUBPPBOMService), (method, args) => { asked = args; return null; }));
+            List<object[]> calls = AnyContract.RecordCalls(typeof(ISUBPPBOMService));
 
             SUBPPBOMServiceHelper.PPBOMIsInputBom(ctx, new List<long> { 3 }, true);
 
-            Assert.Equal(true, asked[2]);
+            Assert.Equal(true, calls.Single()[2]);
         }
     }
 }
