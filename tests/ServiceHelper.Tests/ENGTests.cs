@@ -49,40 +49,10 @@ namespace ServiceHelper.Tests
             Assert.Equal(new[] { "open IBomQueryService", "IBomQueryService.GetBOMEntityDatas", "close IBomQueryService" }, StandInServer.Journal);
         }
 
-        private class DefaultBoms
-        {
-            public readonly List<object> Batches = new List<object>();
-
-            public IEnumerable<DynamicObject> GetDefCfgBoms(Context ctx, Dictionary<long, long> masterOrgIds)
-            {
-                Batches.Add(masterOrgIds);
-                return null;
-            }
-
-            public IEnumerable<DynamicObject> GetDefCfgBoms(Context ctx, List<Tuple<long, long, long>> masterOrgIds)
-            {
-                Batches.Add(masterOrgIds);
-                return null;
-            }
-
-            public IEnumerable<DynamicObject> GetDefCfgBomsId(Context ctx, Dictionary<long, long> dic)
-            {
-                Batches.Add(dic);
-                return null;
-            }
-
-            public IEnumerable<DynamicObject> GetDefCfgBomsId(Context ctx, List<Tuple<long, long, long>> masterOrgIds)
-            {
-                Batches.Add(masterOrgIds);
-                return null;
-            }
-        }
-
         [Fact]
         public void SingleMaterialDefaultBomOverloadsSendAOneEntryBatch()
         {
-            DefaultBoms boms = new DefaultBoms();
-            StandInServer.Register(typeof(IBOMService), c => boms);
+            List<object[]> calls = AnyContract.RecordCalls(typeof(IBOMService));
 
             BOMServiceHelper.GetDefCfgBoms(ctx, 100, 1);
             BOMServiceHelper.GetDefCfgBoms(ctx, 100, 1, 5);
@@ -91,10 +61,10 @@ namespace ServiceHelper.Tests
 #pragma warning restore CS0618
             BOMServiceHelper.GetDefCfgBomsId(ctx, 200, 2, 6);
 
-            Assert.Equal(new Dictionary<long, long> { { 100, 1 } }, boms.Batches[0]);
-            Assert.Equal(new[] { Tuple.Create(100L, 1L, 5L) }, boms.Batches[1]);
-            Assert.Equal(new Dictionary<long, long> { { 200, 2 } }, boms.Batches[2]);
-            Assert.Equal(new[] { Tuple.Create(200L, 2L, 6L) }, boms.Batches[3]);
+            Assert.Equal(new Dictionary<long, long> { { 100, 1 } }, calls[0][1]);
+            Assert.Equal(new[] { Tuple.Create(100L, 1L, 5L) }, calls[1][1]);
+            Assert.Equal(new Dictionary<long, long> { { 200, 2 } }, calls[2][1]);
+            Assert.Equal(new[] { Tuple.Create(200L, 2L, 6L) }, calls[3][1]);
             Assert.Equal(new[] { "IBOMService.GetDefCfgBoms", "IBOMService.GetDefCfgBoms", "IBOMService.GetDefCfgBomsId", "IBOMService.GetDefCfgBomsId" },
                 StandInServer.Journal.Where(line => line.StartsWith("IBOMService.")));
         }
